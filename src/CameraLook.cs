@@ -1,0 +1,24 @@
+/*
+ * Finds the Player-tagged object at Start. Each frame it looks at the target's x and z at its own
+ * height, so it only turns horizontally and never tilts.
+ */
+using UnityEngine;
+
+public class CameraLook : MonoBehaviour
+{
+
+    public Transform target;
+    // Use this for initialization
+    void Start()
+    {
+        target = GameObject.FindWithTag("Player").transform;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        Vector3 targotpos = target.transform.position - transform.position;
+        targotpos.x = targotpos.z = 0;
+        transform.LookAt(target.transform.position - targotpos);
+    }
+}
