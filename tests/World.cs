@@ -65,7 +65,7 @@ public abstract class World
     /// and arrays of them) with blank objects, as a scene would hold them. Fields of the game's own
     /// script types are left for the test to wire.
     /// </summary>
-    protected static void Fill(Component component)
+    public static void FillBlanks(Component component)
     {
         foreach (FieldInfo f in component.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {

@@ -1,0 +1,116 @@
+/*
+ * The driving scene as the scene file joins it: the boot objects first, then the car "Car" tagged
+ * MainCar (CarControleScriptAndroid with its rigidbody and every engine-typed field blank-filled),
+ * the dashboard's controller GearSwich, the gear stick (virtualjoystick), the chase camera
+ * (CarCameraScript), the SteeringWheel, the rear wheel's SkiddingScript2, and the road-test SceneJuhang or the course SceneGinung.
+ * The dashboard's "Panel" holds the pause menu's buttons that GearSwich finds by name. Build runs
+ * Awake; the first Engine.Step runs Main and Start.
+ */
+using LORVILOR;
+using UnityEngine;
+
+public class DrivingScene
+{
+    public BootScene Boot;
+    public GameObject Root;
+    public CarControleScriptAndroid Car;
+    public GearSwich Gear;
+    public virtualjoystick Stick;
+    public CarCameraScript ChaseCamera;
+    public SteeringWheel Wheel;
+    public SceneJuhang Juhang;
+    public SceneGinung Ginung;
+    public SkiddingScript2 Skid;
+
+    /// <summary>Builds the scene inactive; the caller sets PlayerPrefs and fields, then calls Start.</summary>
+    public static DrivingScene Build(bool roadTest = true, int carnum = 0)
+    {
+        PlayerPrefs.SetInt("carnum", carnum);
+        DrivingScene s = new DrivingScene();
+        s.Boot = BootScene.Build();
+        s.Root = new GameObject("Scene");
+        s.Root.SetActive(false);
+        GameObject car = Child(s.Root, "Car");
+        car.tag = "MainCar";
+        car.AddComponent<Rigidbody>();
+        car.AddComponent<AudioSource>();
+        car.AddComponent<BoxCollider>();
+        s.Car = car.AddComponent<CarControleScriptAndroid>();
+        s.Car.carnum = new GameObject[13];
+        for (int i = 0; i < 13; i++)
+        {
+            GameObject model = Model(car, "Model" + i);
+            foreach (string part in new[] { "Door_L", "Door_R", "body", "LaFeDoorL/Door_L", "LaFeDoorR/Door_R", "Laferrari_Spoiler", "BackLight" })
+            {
+                GameObject p = model;
+                foreach (string n in part.Split('/')) p = p.transform.Find(n)?.gameObject ?? Model(p, n);
+            }
+            model.SetActive(false);
+            s.Car.carnum[i] = model;
+        }
+        s.Car.colorButtons = new UnityEngine.UI.Image[10];
+        for (int i = 0; i < 10; i++)
+        {
+            s.Car.colorButtons[i] = Child(s.Root, "Colour" + i).AddComponent<UnityEngine.UI.Image>();
+            s.Car.colorButtons[i].color = new Color(i / 10f, 0.5f, 1f - i / 10f);
+        }
+        s.Car.gearRatio = new[] { 20, 40, 60, 90, 120, 160 };
+        GameObject dash = Child(s.Root, "Panel");
+        s.Gear = dash.AddComponent<GearSwich>();
+        foreach (string b in new[] { "menuback", "CONTINUEButton", "AGAINButton", "EXITButton", "HOMEButton",
+                     "HandleControl", "TiltControl", "SoundControl", "pointer6", "pointer7", "pointer9", "pointer12" })
+            Child(dash, b);
+        s.Stick = Child(dash, "GearStick").AddComponent<virtualjoystick>();
+        s.ChaseCamera = Child(s.Root, "ChaseCamera").AddComponent<CarCameraScript>();
+        s.Wheel = Child(dash, "SteeringWheel").AddComponent<SteeringWheel>();
+        if (roadTest) s.Juhang = Child(s.Root, "SceneJuhang").AddComponent<SceneJuhang>();
+        else s.Ginung = Child(s.Root, "SceneGinung").AddComponent<SceneGinung>();
+
+        s.Gear.imt = s.Car;
+        s.Gear.imt4 = s.Juhang;
+        s.Gear.imt5 = s.Ginung;
+        s.Gear.imt6 = s.Stick;
+        s.Gear.imt7 = s.ChaseCamera;
+        s.Car.imt2 = s.Gear;
+        s.Car.imt3 = s.Wheel;
+        s.Car.imt4 = s.Juhang;
+        s.Car.imt6 = s.Stick;
+        if (s.Juhang != null) s.Juhang.imt3 = s.Gear;
+        if (s.Ginung != null) s.Ginung.imt3 = s.Gear;
+        return s;
+    }
+
+    /// <summary>Fills what is left blank and lets the engine bring the scene alive.</summary>
+    public DrivingScene Start()
+    {
+        World.FillBlanks(Car);
+        World.FillBlanks(Gear);
+        // The skid marks come from the rear wheel's own object; its Main finds the car and scene.
+        Skid = Car.wheelRL.gameObject.AddComponent<SkiddingScript2>();
+        World.FillBlanks(Skid);
+        if (Juhang != null)
+        {
+            Juhang.imt5 = Skid;
+            World.FillBlanks(Juhang);
+        }
+        if (Ginung != null) World.FillBlanks(Ginung);
+        Root.SetActive(true);
+        Engine.Step();
+        return this;
+    }
+
+    // A car model or part: a mesh with two materials.
+    static GameObject Model(GameObject parent, string name)
+    {
+        GameObject go = Child(parent, name);
+        go.AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material((Shader)null), new Material((Shader)null) };
+        return go;
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        return go;
+    }
+}
