@@ -78,7 +78,7 @@ namespace Android
             return JsonSerializer.Serialize(new { s.mServertype, s.mChannel, s.mProtocol });
         }
 
-        public void SendUnityMessageToPlatform(int iMsgId, string strJson)
+        public virtual void SendUnityMessageToPlatform(int iMsgId, string strJson)
         {
             Phone.Sent.Add(iMsgId);
             Phone.Record("SendUnityMessageToPlatform " + iMsgId);
