@@ -154,7 +154,7 @@ public class CameraTests : World
         Engine.Step();
         Input.SetTouches(Finger(5, 100, 500, TouchPhase.Began), Finger(2, 892, 238, TouchPhase.Began));
         Engine.Step();
-        Input.SetTouches(Finger(5, 100, 100, TouchPhase.Moved), Finger(2, 992, 138, TouchPhase.Moved));
+        Input.SetTouches(Finger(2, 992, 138, TouchPhase.Moved), Finger(5, 100, 100, TouchPhase.Moved));
         Engine.Step();
         Assert.Equal(-90f, wheel.EgimiAl(), 3);
         Input.SetTouches(Finger(2, 900, 38, TouchPhase.Moved));
