@@ -953,7 +953,7 @@ public class SceneJuhang : MonoBehaviour
             gamjumtxt2.text = "-7分";
         }
 
-        if (number == 8)
+        if (number == 28)
         {
             gamjumtxt.text = "您没有超过指定的最大速度的资格。";
             gamjumtxt2.text = "取消资格";
