@@ -47,13 +47,13 @@ public partial class CarControleScriptAndroid : MonoBehaviour
 			}
 		}
 		if (gearRwork == 0 && imt2.keyswnum == 1 && imt2.sidegearswnum == 1) {
-			if (SaveData == 1 && SaveData == 2) {
+			if (SaveData == 1 || SaveData == 2) {
 				MotorInputTouch = 0f;
 			} else {
 				MotorInputTouch = 0.1f;
 			}
 		} else if (gearRwork == 1 && imt2.keyswnum == 1 && imt2.sidegearswnum == 1) {
-			if (SaveData == 1 && SaveData == 2) {
+			if (SaveData == 1 || SaveData == 2) {
 				MotorInputTouch = 0f;
 			} else {
 				MotorInputTouch = -0.07f;

@@ -55,6 +55,7 @@ public SceneJuhang imt4;
 
 		if (skidAt <= currentFrictionValue || skidAt2 <= currentFrictionValue2) {
 			mytimer1-=Time.deltaTime;
+			SkidMesh ();
 		} else {
 			// Resetting skidding makes the next SkidMesh call start a new strip instead of joining
 			// the old one.

@@ -259,11 +259,14 @@ namespace UnityEngine
 
     public static class Physics
     {
-        // Physics is not simulated: rays and lines hit nothing.
+        // Physics is not simulated: rays and lines hit nothing, except that a ray of a given length
+        // with a hit to report meets the hit the host or a test set (SetRaycastHit) within it.
+        static RaycastHit? rayHit;
+        public static void SetRaycastHit(RaycastHit? hit) { rayHit = hit; }
         public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { hitInfo = default; return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default; return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = rayHit ?? default; return rayHit.HasValue && rayHit.Value.distance <= maxDistance; }
         public static bool Linecast(Vector3 start, Vector3 end) { return false; }
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = default; return false; }
     }
