@@ -286,7 +286,7 @@ public class GStopLinecollider : MonoBehaviour
         }
         if (OutColl == 12)
         {
-            if (imt3.score > 80)
+            if (imt3.score >= 80)
             {
                 imt3.gamjumwin(45);
                 imt3.gamjum.Play();
