@@ -64,6 +64,9 @@ public class CourseTests : World
         G.MainCar = S.Car.gameObject;
         G.dangerlight = 0;
         S.Start();
+        // The course opens on the section menu; the player's choice there closes it.
+        Assert.True(G.scrollp.activeSelf);
+        G.scrollp.SetActive(false);
         Car = S.Car.GetComponent<Collider>();
         Sign = Make<MeshRenderer>("Signal").gameObject;
         Sign.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(0, 0.345f);
