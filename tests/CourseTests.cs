@@ -3,9 +3,7 @@
  * zones (G1 to G8), through the driving scene with SceneGinung, the zones and the crossroad signal.
  */
 using System.Collections.Generic;
-using Android;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class CourseTests : World
@@ -45,23 +43,12 @@ public class CourseTests : World
         [202] = "停车刹车内扣减分。",
     };
 
-    // The course scene: the dashboard's gear slider (P R N D), its belt and pointer children, the
-    // hazard lights off as the scene holds them, and the crossroad signal on green. The boot objects
-    // wait on the agreement page (public server), so that their load of scene 1 does not unload
-    // the course as it would if they had booted along with it.
+    // The course scene, with the hazard lights off as the scene holds them and the crossroad
+    // signal on green.
     void Course(int carnum = 0)
     {
-        Phone.Install(new PhoneSettings { mServertype = "public_server" });
         S = DrivingScene.Build(false, carnum);
         G = S.Gear;
-        GameObject dash = G.gameObject;
-        G.slider = Make<Slider>("GearSlider", dash);
-        G.slider.maxValue = 3;
-        G.slider.wholeNumbers = true;
-        S.Car.SliderT = G.slider.gameObject;
-        foreach (string n in new[] { "safebeltL", "safebeltR", "safebeltL2", "safebeltR2", "pointer6", "pointer7", "pointer9", "pointer12" })
-            typeof(GearSwich).GetField(n).SetValue(G, dash.transform.Find(n)?.gameObject ?? Make(n, dash));
-        G.MainCar = S.Car.gameObject;
         G.dangerlight = 0;
         S.Start();
         // The course opens on the section menu; the player's choice there closes it.

@@ -1,13 +1,17 @@
 /*
- * The driving scene as the scene file joins it: the boot objects first, then the car "Car" tagged
- * MainCar (CarControleScriptAndroid with its rigidbody and every engine-typed field blank-filled),
- * the dashboard's controller GearSwich, the gear stick (virtualjoystick), the chase camera
- * (CarCameraScript), the SteeringWheel, the rear wheel's SkiddingScript2, and the road-test SceneJuhang or the course SceneGinung.
- * The dashboard's "Panel" holds the pause menu's buttons that GearSwich finds by name. Build runs
- * Awake; the first Engine.Step runs Main and Start.
+ * The driving scene as the scene file joins it. The boot objects come first and, on the dev
+ * server, load the next scene before the driving scene is built, as in the game. Then the car
+ * "Car" tagged MainCar (CarControleScriptAndroid with its rigidbody and every engine-typed field
+ * blank-filled), the dashboard's controller GearSwich (its gear slider P 0, R 1, N 2, D 3 shared
+ * with the car, the belts and the pause menu's buttons under "Panel", which it finds by name), the
+ * gear stick (virtualjoystick), the chase camera (CarCameraScript), the SteeringWheel, the rear
+ * wheel's SkiddingScript2, and the road-test SceneJuhang or the course SceneGinung. The notice
+ * panels start hidden. Start runs Awake and the first frame's Main and Start.
  */
-using LORVILOR;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 public class DrivingScene
 {
@@ -28,6 +32,7 @@ public class DrivingScene
         PlayerPrefs.SetInt("carnum", carnum);
         DrivingScene s = new DrivingScene();
         s.Boot = BootScene.Build();
+        for (int i = 0; i < 10 && !SceneManager.loaded.Any(); i++) Engine.Step();
         s.Root = new GameObject("Scene");
         s.Root.SetActive(false);
         GameObject car = Child(s.Root, "Car");
@@ -55,11 +60,23 @@ public class DrivingScene
             s.Car.colorButtons[i].color = new Color(i / 10f, 0.5f, 1f - i / 10f);
         }
         s.Car.gearRatio = new[] { 20, 40, 60, 90, 120, 160 };
+        Slider gears = Child(s.Root, "GearSlider").AddComponent<Slider>();
+        gears.maxValue = 3;
+        gears.wholeNumbers = true;
+        s.Car.SliderT = gears.gameObject;
         GameObject dash = Child(s.Root, "Panel");
         s.Gear = dash.AddComponent<GearSwich>();
         foreach (string b in new[] { "menuback", "CONTINUEButton", "AGAINButton", "EXITButton", "HOMEButton",
-                     "HandleControl", "TiltControl", "SoundControl", "pointer6", "pointer7", "pointer9", "pointer12" })
-            Child(dash, b);
+                     "HandleControl", "TiltControl", "SoundControl", "pointer6", "pointer7", "pointer9", "pointer12",
+                     "safebeltL", "safebeltR", "safebeltL2", "safebeltR2" })
+        {
+            GameObject child = Child(dash, b);
+            typeof(GearSwich).GetField(b)?.SetValue(s.Gear, child);
+        }
+        s.Gear.slider = s.Car.SliderT.GetComponent<Slider>();
+        s.Gear.MainCar = car;
+        s.Gear.ButtonCh1 = Child(dash, "ButtonCh1");
+        Child(s.Gear.ButtonCh1, "Text").AddComponent<Text>();
         s.Stick = Child(dash, "GearStick").AddComponent<virtualjoystick>();
         s.ChaseCamera = Child(s.Root, "ChaseCamera").AddComponent<CarCameraScript>();
         s.Wheel = Child(dash, "SteeringWheel").AddComponent<SteeringWheel>();
@@ -75,7 +92,15 @@ public class DrivingScene
         s.Car.imt3 = s.Wheel;
         s.Car.imt4 = s.Juhang;
         s.Car.imt6 = s.Stick;
-        if (s.Juhang != null) s.Juhang.imt3 = s.Gear;
+        if (s.Juhang != null)
+        {
+            s.Juhang.imt3 = s.Gear;
+            s.Juhang.MainCar = car;
+            s.Juhang.navi2 = Child(s.Root, "navi2");
+            s.Juhang.navi2.AddComponent<RawImage>();
+            s.Juhang.ButtonCh = Child(s.Root, "ButtonCh");
+            Child(s.Juhang.ButtonCh, "Text").AddComponent<Text>();
+        }
         if (s.Ginung != null) s.Ginung.imt3 = s.Gear;
         return s;
     }
@@ -94,6 +119,8 @@ public class DrivingScene
             World.FillBlanks(Juhang);
         }
         if (Ginung != null) World.FillBlanks(Ginung);
+        Gear.PanelAnim.SetActive(false);
+        if (Juhang != null) Juhang.PanelAnim.SetActive(false);
         Root.SetActive(true);
         Engine.Step();
         return this;

@@ -2,10 +2,7 @@
  * Issue: driving the car, GearSwich and CarControleScriptAndroid joined as the driving scene joins
  * them (D1 to D12).
  */
-using System;
 using System.Linq;
-using System.Reflection;
-using Object = UnityEngine.Object;
 using Android;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -14,38 +11,12 @@ using Xunit;
 
 public class DrivingTests : World
 {
-    // The driving scene with what the jobs read wired as the scene holds it: the gear slider (P R N
-    // D, shared with the car), the belts under the dashboard's Panel, the notice panel hidden, the
-    // notice button's Text, and the road test's MainCar. The boot objects built with it still load
-    // scene #1 on their third frame; in the game that load is over before the driving scene
-    // loads, so the scene's objects are kept through it.
     static DrivingScene Drive(int carnum = 0, bool road = true, int sceneCheck = 2, int colour = 0)
     {
         DrivingScene s = DrivingScene.Build(road, carnum);
         PlayerPrefs.SetInt("SceneCheck", sceneCheck);
         PlayerPrefs.SetInt("carcolnum", colour);
-        GearSwich g = s.Gear;
-        g.slider = Make<Slider>("GearSlider", g.gameObject);
-        g.slider.maxValue = 3;
-        g.slider.wholeNumbers = true;
-        s.Car.SliderT = g.slider.gameObject;
-        g.safebeltL = Make("safebeltL", g.gameObject);
-        g.safebeltR = Make("safebeltR", g.gameObject);
-        g.safebeltL2 = Make("safebeltL2", g.gameObject);
-        g.safebeltR2 = Make("safebeltR2", g.gameObject);
-        g.PanelAnim = Make("PanelAnim", g.gameObject);
-        g.PanelAnim.SetActive(false);
-        g.ButtonCh1 = Make("ButtonCh1", g.gameObject);
-        Make<Text>("Text", g.ButtonCh1);
-        if (s.Juhang != null) s.Juhang.MainCar = s.Car.gameObject;
-        s.Start();
-        Object.DontDestroyOnLoad(s.Root);
-        foreach (Component c in new Component[] { s.Car, s.Gear, s.Juhang, s.Ginung, s.Skid })
-            foreach (FieldInfo f in c?.GetType().GetFields() ?? new FieldInfo[0])
-                foreach (object v in f.GetValue(c) is Array a ? a.Cast<object>() : new[] { f.GetValue(c) })
-                    if (v is GameObject || v is Component) Object.DontDestroyOnLoad((Object)v);
-        while (SceneManager.loaded.Count == 0) Engine.Step();
-        return s;
+        return s.Start();
     }
 
     // Belt on, key turned (engine on), handbrake released.

@@ -7,7 +7,6 @@ using System;
 using System.Reflection;
 using Android;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -20,23 +19,9 @@ public class RoadTestTests : World
 
     public RoadTestTests()
     {
-        S = DrivingScene.Build(true);
-        // The boot scene has loaded the next scene before the road test comes: play it out first,
-        // the road test (still inactive) kept through that load.
-        UnityEngine.Object.DontDestroyOnLoad(S.Root);
-        for (int i = 0; i < 20 && SceneManager.GetActiveScene().buildIndex != 1; i++) Engine.Step();
-        J.MainCar = S.Car.gameObject;
-        J.navi2 = Make<RawImage>("navi2").gameObject;
-        J.ButtonCh = Make("ButtonCh");
-        Make<Text>("Text", J.ButtonCh);
-        S.Start();
-        // The gear slider as the dashboard sets it: P 0, R 1, N 2, D 3.
-        G.slider.maxValue = 3;
-        G.slider.wholeNumbers = true;
-        // The notice panels start hidden, the hazard lights off.
+        S = DrivingScene.Build(true).Start();
+        // The hazard lights start off.
         G.dangerlight = 0;
-        J.PanelAnim.SetActive(false);
-        G.PanelAnim.SetActive(false);
     }
 
     // A zone (or signal head) of the course, its imt fields wired to the scene and a signal head
