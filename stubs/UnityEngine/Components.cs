@@ -170,7 +170,6 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public bool mute { get; set; }
         public float pitch { get; set; } = 1f;
-        public float volume { get; set; } = 1f;
         public bool loop { get; set; }
         public bool isPlaying { get { return remaining > 0f && !destroyed; } }
 
@@ -228,8 +227,6 @@ namespace UnityEngine
     {
         public Texture texture { get; set; }
         public Color color { get; set; }
-        public Rect pixelInset { get; set; }
-        public bool HitTest(Vector3 screenPosition) { return pixelInset.Contains(screenPosition); }
     }
 
     public class Graphics
@@ -300,7 +297,6 @@ namespace UnityEngine
         public Vector3 velocity { get; set; }
         public Vector3 centerOfMass { get; set; }
         public bool freezeRotation { get; set; }
-        public float mass { get; set; } = 1f;
     }
 
     public class AsyncOperation : YieldInstruction

@@ -16,15 +16,11 @@ namespace UnityEngine
     {
         public static float deltaTime { get; internal set; }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static int frameCount { get; private set; }
 
         internal static void BeginFrame(float frame)
         {
-            frameCount++;
-            unscaledTime += frame;
             deltaTime = frame * timeScale;
             time += deltaTime;
         }
@@ -33,10 +29,8 @@ namespace UnityEngine
         {
             deltaTime = 0f;
             time = 0f;
-            unscaledTime = 0f;
             timeScale = 1f;
             fixedDeltaTime = 0.02f;
-            frameCount = 0;
         }
     }
 
@@ -70,7 +64,6 @@ namespace UnityEngine
         public static Vector3 mousePosition { get; private set; }
 
         public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out float v) ? v : 0f; }
-        public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
         public static bool GetButton(string buttonName) { return buttons.Contains(buttonName); }
         public static bool GetKey(KeyCode key) { return keys.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
@@ -124,7 +117,6 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) { return ints.TryGetValue(key, out int v) ? v : defaultValue; }
         public static void SetInt(string key, int value) { ints[key] = value; Save(); }
         public static bool HasKey(string key) { return ints.ContainsKey(key); }
-        public static void DeleteAll() { ints.Clear(); Save(); }
 
         public static void Save()
         {
@@ -189,11 +181,6 @@ namespace UnityEngine
             Console.WriteLine("Error: " + message);
             Application.Log(message?.ToString(), LogType.Error);
         }
-        public static void LogWarning(object message)
-        {
-            Console.WriteLine("Warning: " + message);
-            Application.Log(message?.ToString(), LogType.Warning);
-        }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 
@@ -240,13 +227,6 @@ namespace UnityEngine
     {
         /// <summary>Missing art: a blank placeholder object named by the path.</summary>
         public static Object Load(string path) { return new GameObject(path, true); }
-        public static T Load<T>(string path) where T : Object
-        {
-            if (typeof(T) == typeof(GameObject) || typeof(T) == typeof(Object)) return (T)Load(path);
-            T asset = (T)Activator.CreateInstance(typeof(T), true);
-            asset.name = path;
-            return asset;
-        }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(true); }
     }
 

@@ -27,8 +27,6 @@ namespace UnityEngine.Events
         public void RemoveListener(UnityAction call) { listeners.Remove(call); }
         public void Invoke() { foreach (UnityAction a in listeners.ToList()) a(); }
         internal override void Clear() { listeners.Clear(); }
-        /// <summary>Stand-in only: how many listeners are added.</summary>
-        public int listenerCount { get { return listeners.Count; } }
     }
 
     public class UnityEvent<T0> : UnityEventBase
@@ -62,8 +60,6 @@ namespace UnityEngine
     {
         public Vector2 anchoredPosition { get; set; }
         public Vector2 offsetMin { get; set; }
-        public Vector2 offsetMax { get; set; }
-        public Vector2 sizeDelta { get; set; }
     }
 }
 
