@@ -219,7 +219,7 @@ public class CourseTests : World
     }
 
     [Fact]
-    public void G1_the_manual_car_shifts_its_stick_to_first_and_back_to_neutral()
+    public void G1_the_manual_car_shifts_its_stick_to_R_and_back_to_neutral_by_touch()
     {
         Course(1);
         G.safebeltswf();
@@ -227,11 +227,9 @@ public class CourseTests : World
         G.keysw();
         Engine.StepSeconds(1.1f);
         Assert.Equal("按住离合器的同时可以换档。", G.helptext.text);
-        S.Stick.GearNum = 6;
-        Step();
+        S.MoveStick(new Vector2(60, -60));
         Assert.Equal("请将齿轮换回空档。", G.helptext.text);
-        S.Stick.GearNum = 0;
-        Step();
+        S.MoveStick(Vector2.zero);
         Assert.Equal(9, G.audiovar);
         Assert.Equal(100, G.score);
     }

@@ -78,6 +78,7 @@ public class DrivingScene
         s.Gear.ButtonCh1 = Child(dash, "ButtonCh1");
         Child(s.Gear.ButtonCh1, "Text").AddComponent<Text>();
         s.Stick = Child(dash, "GearStick").AddComponent<virtualjoystick>();
+        s.Stick.transform.position = new Vector3(1700, 200, 0);
         s.ChaseCamera = Child(s.Root, "ChaseCamera").AddComponent<CarCameraScript>();
         s.Wheel = Child(dash, "SteeringWheel").AddComponent<SteeringWheel>();
         if (roadTest) s.Juhang = Child(s.Root, "SceneJuhang").AddComponent<SceneJuhang>();
@@ -124,6 +125,23 @@ public class DrivingScene
         Root.SetActive(true);
         Engine.Step();
         return this;
+    }
+
+    /// <summary>
+    /// The player's finger begins on the gear stick (or at from, off its centre), moves by to from
+    /// the centre and lifts there; then a frame passes for the dashboard and the car to read the gear.
+    /// </summary>
+    public void MoveStick(Vector2 to, Vector2 from = default)
+    {
+        Vector2 centre = Stick.transform.position;
+        Input.SetTouches(new Touch { fingerId = 4, phase = TouchPhase.Began, position = centre + from });
+        Engine.Step();
+        Input.SetTouches(new Touch { fingerId = 4, phase = TouchPhase.Moved, position = centre + to });
+        Engine.Step();
+        Input.SetTouches(new Touch { fingerId = 4, phase = TouchPhase.Ended, position = centre + to });
+        Engine.Step();
+        Input.SetTouches();
+        Engine.Step();
     }
 
     // A car model or part: a mesh with two materials.

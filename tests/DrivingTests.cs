@@ -204,8 +204,7 @@ public class DrivingTests : World
     {
         DrivingScene s = Drive(1);
         EngineOn(s.Gear);
-        s.Stick.GearNum = 1;
-        Engine.Step(2);
+        s.MoveStick(new Vector2(-60, 60));
         Assert.Equal(3f, s.Gear.slider.value);
         Assert.Equal(new[] { 0f }, Torques(s.Car));
         s.Car.cluchienter();
@@ -218,6 +217,26 @@ public class DrivingTests : World
         s.Car.accelexit();
         Engine.Step();
         Assert.Equal(new[] { 0f }, Torques(s.Car));
+    }
+
+    [Fact]
+    public void D4_the_stick_takes_the_gate_of_the_H_where_the_finger_lifts()
+    {
+        DrivingScene s = Drive(2);
+        EngineOn(s.Gear);
+        s.MoveStick(new Vector2(-60, 60), new Vector2(300, 0));
+        Assert.Equal(0, s.Stick.GearNum);
+        Vector2[] gates = { new Vector2(-60, 60), new Vector2(-60, -60), new Vector2(0, 60), new Vector2(0, -60),
+                            new Vector2(60, 60), new Vector2(60, -60), new Vector2(60, 0) };
+        int[] gears = { 1, 2, 3, 4, 5, 6, 0 };
+        float[] slider = { 3, 3, 3, 3, 3, 1, 2 };
+        for (int i = 0; i < gates.Length; i++)
+        {
+            s.MoveStick(gates[i]);
+            Assert.Equal(gears[i], s.Stick.GearNum);
+            Assert.Equal(slider[i], s.Gear.slider.value);
+            Assert.Equal(gears[i] == 6 ? 1 : 0, s.Car.gearRwork);
+        }
     }
 
     [Theory]
