@@ -226,6 +226,7 @@ public class CarControleScriptAndroid2 : MonoBehaviour
 
     public void brakeexit()
     {
+        brakePower = 0;
         imt2.updategear(); // Addition: Update Gearに伴い、Rサインをカット
 
         backLightObject1.GetComponent<Renderer>().material = idleLightMaterial;

@@ -621,6 +621,7 @@ public class GearSwich : MonoBehaviour
                     else
                     {
                         gamjumwin(50);
+                        audiovar = 30;
                         helptext.text = "由于您没有在最右边的车道上停车，因此您失去了考试资格。";
                         ADManager.Interself.ShowGameOver();
                         timertext.text = string.Empty;
@@ -662,6 +663,7 @@ public class GearSwich : MonoBehaviour
                             else
                             {
                                 gamjumwin(50);
+                                audiovar = 30;
                                 helptext.text = "由于您没有在最右边的车道上停车，因此您失去了考试资格。";
                                 ADManager.Interself.ShowGameOver();
                                 timertext.text = string.Empty;
@@ -1035,7 +1037,7 @@ public class GearSwich : MonoBehaviour
             else
             {
                 if ((audiovar == 4) && (mytimer10 <= 0)
-                    && (imt6.GearNum != 2))
+                    && (imt6.GearNum != 6))
                 {
                     gamjumwin(3);
                     audiovar = 5;

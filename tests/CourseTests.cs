@@ -249,6 +249,22 @@ public class CourseTests : World
     }
 
     [Fact]
+    public void G1_the_manual_car_left_in_2_when_the_gear_step_times_out_is_charged()
+    {
+        Course(1);
+        G.safebeltswf();
+        Engine.StepSeconds(1.1f);
+        G.keysw();
+        Engine.StepSeconds(1.1f);
+        S.Stick.GearNum = 2;
+        Engine.StepSeconds(10.1f);
+        Scored(3);
+        // The stick not in R costs 5, and, still not back in N, the next step's 5 at once.
+        Assert.Equal(90, G.score);
+        Assert.Equal(6, G.audiovar);
+    }
+
+    [Fact]
     public void G1_another_control_during_a_step_costs_5()
     {
         Course();

@@ -664,6 +664,8 @@ public class DrivingTests : World
         Assert.True(c.brakelight1.enabled);
         c.brakeexit();
         Assert.False(c.brakelight1.enabled);
+        Engine.Step();
+        Assert.Equal(0f, c.wheelRL.brakeTorque);
 
         Vector2 centre = new Vector2(Screen.width - 1100, 165);
         Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Began, position = centre + new Vector2(0, 100) });

@@ -793,10 +793,14 @@ public class RoadTestTests : World
     {
         EndStep(2);
         Park();
-        Assert.Equal(29, G.audiovar);
+        Engine.Step(50);
+        Assert.Equal(30, G.audiovar);
         Assert.Equal("由于您没有在最右边的车道上停车，因此您失去了考试资格。", G.helptext.text);
         Assert.True(G.PanelAnim.activeSelf);
-        Assert.Contains("ShowGameOver", Phone.Calls);
+        Assert.Single(Phone.Calls, "ShowGameOver");
+        G.gamjumokwin();
+        Engine.Step();
+        Assert.False(G.PanelAnim.activeSelf);
     }
 
     [Fact]
