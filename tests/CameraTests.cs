@@ -175,15 +175,22 @@ public class CameraTests : World
     public void C4_axes_and_jump_walk_the_character_the_way_it_faces()
     {
         GameObject walker = Make("Walker");
+        walker.transform.position = new Vector3(0, 2, 0);
         walker.transform.rotation = Quaternion.Euler(0, 90, 0);
         CharacterMotor motor = walker.AddComponent<CharacterMotor>();
         walker.AddComponent<FPSInputController>();
         Input.SetAxis("Vertical", 0.5f);
-        Input.SetButton("Jump", true);
         Engine.Step(11);
         Near(new Vector3(0.25f, 0, 0), motor.inputMoveDirection, 0.001f);
-        Assert.True(motor.inputJump);
-        Near(new Vector3(0.3f, 0, 0), walker.transform.position, 0.001f);  // 10 frames x 0.25 x 6 x 0.02
+        Near(new Vector3(0.3f, 2, 0), walker.transform.position, 0.001f);  // 10 frames x 0.25 x 6 x 0.02
+        Input.SetAxis("Vertical", 0f);
+        Input.SetButton("Jump", true);
+        Engine.Step(2);
+        Input.SetButton("Jump", false);
+        Engine.Step(10);
+        Assert.True(walker.transform.position.y > 2.5f);
+        Engine.StepSeconds(1f);
+        Assert.Equal(2f, walker.transform.position.y);
     }
 
     [Theory]

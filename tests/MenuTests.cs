@@ -54,7 +54,9 @@ public class MenuTests : World
         dm.MouseOrbit = dm.mouseorbit = dm.maincamera.AddComponent<MouseOrbit>();
         dm.mouseorbit.enabled = false;
         FillBlanks(dm.mouseorbit);
+        dm.maincamera.transform.position = new Vector3(0, 2, -6);
         dm.cameramovetest = dm.maincamera.AddComponent<cameraMoveTest>();
+        dm.cameramovetest.target = Make("CarStand", root).transform;
         dm.rotationSpeed = 1f;
         FillBlanks(dm);
         foreach (GameObject hidden in new[] { dm.colormenu, dm.CarSelectOkBtn, dm.OpenDoorBtn, dm.OpenDoorBtnLafe, dm.SpoilerBtn,
@@ -107,6 +109,21 @@ public class MenuTests : World
         turned = dm.sportsCars[10].transform.rotation;
         Engine.Step();
         Assert.Equal(turned, dm.sportsCars[10].transform.rotation);
+    }
+
+    [Fact]
+    public void M1_the_menu_camera_circles_the_car_stand_until_the_car_choice_opens()
+    {
+        Menu();
+        Vector3 start = new Vector3(0, 2, -6);
+        Engine.Step(10);
+        Vector3 at = dm.maincamera.transform.position;
+        Assert.NotEqual(start, at);
+        Assert.Equal(6f, new Vector2(at.x, at.z).magnitude, 3);
+        Click(dm.CarSelect);
+        while (dm.mainmenu.activeSelf) Engine.Step();
+        Assert.Equal(start, dm.maincamera.transform.position);
+        Assert.False(dm.cameramovetest.enabled);
     }
 
     [Theory]
