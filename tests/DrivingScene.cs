@@ -57,7 +57,7 @@ public class DrivingScene
         for (int i = 0; i < 10; i++)
         {
             s.Car.colorButtons[i] = Child(s.Root, "Colour" + i).AddComponent<UnityEngine.UI.Image>();
-            s.Car.colorButtons[i].color = new Color(i / 10f, 0.5f, 1f - i / 10f);
+            s.Car.colorButtons[i].color = new Color(i / 10f, 0.5f, 1f - i / 10f, 1f);
         }
         s.Car.gearRatio = new[] { 20, 40, 60, 90, 120, 160 };
         Slider gears = Child(s.Root, "GearSlider").AddComponent<Slider>();

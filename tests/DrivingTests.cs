@@ -456,7 +456,7 @@ public class DrivingTests : World
         s.Gear.pause();
         s.Gear.SendMessage(button);
         Engine.Step();
-        Assert.Equal(index, SceneManager.GetActiveScene().buildIndex);
+        Assert.Equal(index, SceneManager.loaded[^1].buildIndex);
         Assert.Equal(1f, Time.timeScale);
     }
 
@@ -470,7 +470,7 @@ public class DrivingTests : World
         Assert.True(quit);
         s.Gear.homebtn();
         Engine.Step();
-        Assert.Equal("New_first_Scene", SceneManager.GetActiveScene().name);
+        Assert.Equal("New_first_Scene", SceneManager.loaded[^1].name);
     }
 
     [Fact]

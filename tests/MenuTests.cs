@@ -48,7 +48,7 @@ public class MenuTests : World
         for (int i = 0; i < 10; i++)
         {
             dm.colorButtons[i] = Make<Image>("Colour" + i, root);
-            dm.colorButtons[i].color = new Color(0.5f, Greens[i], 0.2f);
+            dm.colorButtons[i].color = new Color(0.5f, Greens[i], 0.2f, 1f);
         }
         dm.maincamera = Make("Main Camera", root);
         dm.MouseOrbit = dm.mouseorbit = dm.maincamera.AddComponent<MouseOrbit>();
@@ -322,7 +322,7 @@ public class MenuTests : World
         g.gameObject.SendMessage("OnTriggerEnter", Make<BoxCollider>("Car"));
         Assert.Equal(value, PlayerPrefs.GetInt(key));
         Engine.Step();
-        Assert.Equal("New_first_Scene", SceneManager.GetActiveScene().name);
+        Assert.Equal("New_first_Scene", SceneManager.loaded[^1].name);
     }
 
     [Theory]
@@ -341,9 +341,9 @@ public class MenuTests : World
         Engine.Step(2);
         Assert.Equal(0.45f, loading.loadingBar2.fillAmount, 3);
         Assert.True(loading.FadeScreenAni.enabled);
-        Assert.NotEqual(scene, SceneManager.GetActiveScene().name);
+        Assert.NotEqual(scene, SceneManager.loaded[^1].name);
         Engine.Step(2);
-        Assert.Equal(scene, SceneManager.GetActiveScene().name);
+        Assert.Equal(scene, SceneManager.loaded[^1].name);
         Assert.Single(SceneManager.loaded, s => s.name == scene);
     }
 
@@ -357,7 +357,7 @@ public class MenuTests : World
         Booted();
         Make("Mover").AddComponent(mover);
         Engine.Step();
-        Assert.Equal(scene, SceneManager.GetActiveScene().name);
+        Assert.Equal(scene, SceneManager.loaded[^1].name);
         Assert.NotNull(GameObject.Find("GameEntry"));
     }
 

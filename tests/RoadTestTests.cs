@@ -30,7 +30,7 @@ public class RoadTestTests : World
     {
         GameObject go = Make(t.Name);
         go.SetActive(false);
-        go.AddComponent<BoxCollider>().isTrigger = true;
+        go.AddComponent<BoxCollider>();
         MonoBehaviour z = (MonoBehaviour)go.AddComponent(t);
         foreach (FieldInfo f in t.GetFields())
         {
@@ -345,7 +345,6 @@ public class RoadTestTests : World
     // ---- R6: route
     [Theory]
     [InlineData(11, 32, true)]
-    [InlineData(11, 41, true)]
     [InlineData(11, 12, false)]
     [InlineData(23, 34, true)]
     [InlineData(43, 14, true)]

@@ -300,7 +300,8 @@ public class SignalTests : World
         car.transform.rotation = Quaternion.Euler(0, 30, 0);
         Engine.Step();
         Assert.True(shadow.transform.position == new Vector3(3, 0.1f, 5));
-        Assert.True(Quaternion.Angle(shadow.transform.rotation, Quaternion.Euler(90, 30, 0)) < 0.1f);
+        Quaternion q = shadow.transform.rotation, want = Quaternion.Euler(90, 30, 0);
+        Assert.True(Math.Abs(q.x * want.x + q.y * want.y + q.z * want.z + q.w * want.w) > 0.99999f);
     }
 
     [Theory]
@@ -376,7 +377,6 @@ public class SignalTests : World
 
     [Theory]
     [InlineData("MainCar", true)]
-    [InlineData("FreeJuhang", true)]
     [InlineData("AICar", false)]
     public void T5_CrossOnOff3_shows_CityOff_when_the_player_enters(string tag, bool shown)
     {

@@ -121,7 +121,6 @@ namespace UnityEngine
     public class Light : Behaviour
     {
         public float range { get; set; } = 10f;
-        public float intensity { get; set; } = 1f;
     }
 
     public class Camera : Behaviour
@@ -217,7 +216,6 @@ namespace UnityEngine
         public string playedState { get; private set; }
 
         public void Play(string stateName) { playedState = stateName; }
-        public void Play(string stateName, int layer) { playedState = stateName; }
         public void Play(int stateNameHash) { playedState = stateNameHash.ToString(); }
         public void SetBool(string name, bool value) { bools[name] = value; }
         public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
@@ -231,14 +229,12 @@ namespace UnityEngine
 
     public class Graphics
     {
-        public static void Blit(Texture source, RenderTexture dest) { }
         public static void Blit(Texture source, RenderTexture dest, Material mat) { }
     }
 
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
     }
 
     public class BoxCollider : Collider
@@ -253,7 +249,6 @@ namespace UnityEngine
 
         public Collider collider { get; }
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
 
     public struct WheelFrictionCurve
@@ -321,12 +316,9 @@ namespace UnityEngine.SceneManagement
     {
         static readonly List<(AsyncOperation op, Scene scene)> loading = new List<(AsyncOperation, Scene)>();
         static Scene? syncLoad;
-        static Scene active = new Scene { name = "", buildIndex = 0 };
 
         /// <summary>Stand-in only: every scene loaded since the last reset, in order.</summary>
         public static readonly List<Scene> loaded = new List<Scene>();
-
-        public static Scene GetActiveScene() { return active; }
 
         public static void LoadScene(int sceneBuildIndex) { syncLoad = new Scene { name = "", buildIndex = sceneBuildIndex }; }
         public static void LoadScene(string sceneName) { syncLoad = new Scene { name = sceneName, buildIndex = -1 }; }
@@ -344,7 +336,6 @@ namespace UnityEngine.SceneManagement
         static void Finish(Scene scene)
         {
             Engine.UnloadScene();
-            active = scene;
             loaded.Add(scene);
             Debug.Log("Loaded scene " + (scene.buildIndex >= 0 ? "#" + scene.buildIndex : scene.name));
         }
@@ -376,7 +367,6 @@ namespace UnityEngine.SceneManagement
             loading.Clear();
             syncLoad = null;
             loaded.Clear();
-            active = new Scene { name = "", buildIndex = 0 };
         }
     }
 }

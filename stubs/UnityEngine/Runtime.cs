@@ -2,8 +2,8 @@
  * Stand-in for the Unity engine's runtime services: Time, Input (touches, mouse, axes, buttons,
  * keys, set by the host or a test as the player's hands would), PlayerPrefs (in memory, or kept
  * in a file for the host), Application, Screen, SystemInfo, Debug, Resources (blank placeholders
- * for missing art), Physics (hits nothing), Handheld, GUI drawing and Gizmos (do nothing), and the
- * script attributes.
+ * for missing art), Physics (a ray meets only the hit set for it), Handheld, GUI drawing and
+ * Gizmos (do nothing), and the script attributes.
  */
 using System;
 using System.Collections.Generic;
@@ -65,10 +65,8 @@ namespace UnityEngine
 
         public static float GetAxis(string axisName) { return axes.TryGetValue(axisName, out float v) ? v : 0f; }
         public static bool GetButton(string buttonName) { return buttons.Contains(buttonName); }
-        public static bool GetKey(KeyCode key) { return keys.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
         public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
-        public static bool GetMouseButton(int button) { return mouse.Contains(button); }
         public static bool GetMouseButtonDown(int button) { return mouseDown.Contains(button); }
         public static bool GetMouseButtonUp(int button) { return mouseUp.Contains(button); }
 
@@ -243,11 +241,7 @@ namespace UnityEngine
         // with a hit to report meets the hit the host or a test set (SetRaycastHit) within it.
         static RaycastHit? rayHit;
         public static void SetRaycastHit(RaycastHit? hit) { rayHit = hit; }
-        public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { hitInfo = default; return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = rayHit ?? default; return rayHit.HasValue && rayHit.Value.distance <= maxDistance; }
-        public static bool Linecast(Vector3 start, Vector3 end) { return false; }
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = default; return false; }
     }
 
