@@ -60,6 +60,16 @@ public class CourseTests : World
         Sign.AddComponent<SignLightAniDONGSI_Ginung>().vPos = 0.345f;
     }
 
+    // The course up to its gear step: belt on, then the key, 1.1 s apart.
+    void GearStep(int carnum = 0)
+    {
+        Course(carnum);
+        G.safebeltswf();
+        Engine.StepSeconds(1.1f);
+        G.keysw();
+        Engine.StepSeconds(1.1f);
+    }
+
     GStopLinecollider Zone(int inColl, int outColl = 0)
     {
         GStopLinecollider z = Make<GStopLinecollider>("Zone" + inColl + "/" + outColl);
@@ -221,11 +231,7 @@ public class CourseTests : World
     [Fact]
     public void G1_the_manual_car_shifts_its_stick_to_R_and_back_to_neutral_by_touch()
     {
-        Course(1);
-        G.safebeltswf();
-        Engine.StepSeconds(1.1f);
-        G.keysw();
-        Engine.StepSeconds(1.1f);
+        GearStep(1);
         Assert.Equal("按住离合器的同时可以换档。", G.helptext.text);
         S.MoveStick(new Vector2(60, -60));
         Assert.Equal("请将齿轮换回空档。", G.helptext.text);
@@ -237,11 +243,7 @@ public class CourseTests : World
     [Fact]
     public void G1_a_step_left_undone_for_its_time_costs_5()
     {
-        Course();
-        G.safebeltswf();
-        Engine.StepSeconds(1.1f);
-        G.keysw();
-        Engine.StepSeconds(1.1f);
+        GearStep();
         Engine.StepSeconds(10.1f);
         Scored(3);
         Assert.Equal(95, G.score);
@@ -251,11 +253,7 @@ public class CourseTests : World
     [Fact]
     public void G1_the_manual_car_left_in_2_when_the_gear_step_times_out_is_charged()
     {
-        Course(1);
-        G.safebeltswf();
-        Engine.StepSeconds(1.1f);
-        G.keysw();
-        Engine.StepSeconds(1.1f);
+        GearStep(1);
         S.Stick.GearNum = 2;
         Engine.StepSeconds(10.1f);
         Scored(3);
@@ -267,11 +265,7 @@ public class CourseTests : World
     [Fact]
     public void G1_another_control_during_a_step_costs_5()
     {
-        Course();
-        G.safebeltswf();
-        Engine.StepSeconds(1.1f);
-        G.keysw();
-        Engine.StepSeconds(1.1f);
+        GearStep();
         G.wiperSW();
         Step();
         Assert.Equal("对于与所指示的操作设备不同的操作设备，这是一种惩罚。", G.gamjumtxt.text);
