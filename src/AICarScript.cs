@@ -36,10 +36,11 @@ public class AICarScript : MonoBehaviour {
 	public void GetPath () {
 		Transform[] path1;
 		path1 = pathGroup.GetComponentsInChildren<Transform>();
-		path = transform.GetComponentsInChildren<Transform>();
+		path = pathGroup.GetComponentsInChildren<Transform>();
 
 		// i advances for every entry, including pathGroup itself, which GetComponentsInChildren
-		// lists first, so path index n lines up with the nth transform in the group.
+		// lists first, so path index n lines up with the nth transform in the group and index 0
+		// keeps pathGroup itself.
 		int i = 0;
 		foreach (Transform path1s in path1)
 		{

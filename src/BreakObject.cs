@@ -13,7 +13,7 @@ public class BreakObject : MonoBehaviour
     {
         if (health > 0)
         {
-            transform.SendMessageUpwards("GetBulletDamage", 40, SendMessageOptions.DontRequireReceiver);
+            transform.SendMessageUpwards("GetBulletDamage", 40f, SendMessageOptions.DontRequireReceiver);
         }
     }
     public void GetBulletDamage(float damage)

@@ -145,6 +145,10 @@ public partial class CarControleScriptAndroid : MonoBehaviour
                 break;
             }
         }
+        if (i == gearRatio.Length)
+        {
+            i--;
+        }
 
         float gearMinValue = 0f;
         float gearMaxValue = 0f;

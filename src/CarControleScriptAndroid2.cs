@@ -454,6 +454,10 @@ public class CarControleScriptAndroid2 : MonoBehaviour
                 break;
             }
         }
+        if (i == gearRatio.Length)
+        {
+            i--;//Above the last ratio the top gear goes on
+        }
         //-----------
 
         float gearMinValue = 0f;//For Putting Every GearRatio To MinValue One By One

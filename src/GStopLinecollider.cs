@@ -369,7 +369,7 @@ public class GStopLinecollider : MonoBehaviour
         // it with specific offsets.
         Vector2 theOffset = UpC.material.mainTextureOffset;
         StopLineY = theOffset.y;
-        if ((InColl == 111 || InColl == 222 || InColl == 333) && StopLineY == 0.345f || StopLineY == 1.56f)
+        if ((InColl == 111 || InColl == 222 || InColl == 333) && (StopLineY == 0.345f || StopLineY == 1.56f))
         {
             imt4.GvarIn = InColl;
         }

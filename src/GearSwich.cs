@@ -647,7 +647,7 @@ public class GearSwich : MonoBehaviour
             {
                 if (audiovar == 29)
                 {
-                    if (((imt6.GearNum == 1) || (imt6.GearNum == 1)))
+                    if (((imt6.GearNum == 1) || (imt6.GearNum == 6)))
                     {
                         if ((sidegearswnum == 0)
                             && (mytimer10 >= 0))
@@ -676,7 +676,7 @@ public class GearSwich : MonoBehaviour
 
                 if (audiovar == 29)
                 {
-                    if (((imt6.GearNum == 1) || (imt6.GearNum == 1) || (sidegearswnum != 0)))
+                    if ((((imt6.GearNum != 1) && (imt6.GearNum != 6)) || (sidegearswnum != 0)))
                     {
 
                         if (mytimer10 <= 0)
@@ -1601,9 +1601,9 @@ public class GearSwich : MonoBehaviour
                     pointer11.SetActive(false);
 
                     arrowlight2 = 0;
-                    StartCoroutine(allowlight2());
+                    StopCoroutine("allowlight2");
                     arrowlight1 = 0;
-                    StartCoroutine(allowlight());
+                    StopCoroutine("allowlight");
                     helptext.text = "如果不遵守方向指示符，将受到处罚。";
                     timertext.text = string.Empty;
                     score -= 5;
@@ -3194,7 +3194,7 @@ public class GearSwich : MonoBehaviour
             safebeltR2.SetActive(false);
             safebeltL.SetActive(true);
             safebeltR.SetActive(true);
-            CancelInvoke();
+            CancelInvoke("SafebeltOff");
             Invoke("SafebeltOff", 6f);
             safebeltLAni.speed = 1;
             safebeltLAni.Play(0);
@@ -3215,7 +3215,7 @@ public class GearSwich : MonoBehaviour
             safebeltR2.SetActive(true);
             safebeltL.SetActive(false);
             safebeltR.SetActive(false);
-            CancelInvoke();
+            CancelInvoke("SafebeltOff");
             Invoke("SafebeltOff", 6f);
             safebeltL2Ani.speed = 1;
             safebeltL2Ani.Play(0);

@@ -9,7 +9,7 @@ using UnityEngine;
 [Serializable]
 public class IntroMovie : MonoBehaviour
 {
-	private String selectedVideo;
+	public String selectedVideo;
 	public GameObject BeforeIntro;
 
 	public void Start()

@@ -71,7 +71,7 @@ public class MouseOrbit : MonoBehaviour {
 		RaycastHit hit;
 		if (Physics.Linecast(target.position, transform.position, out hit)) 
 		{
-			distance -=  hit.distance;
+			distance =  hit.distance;
 		}
 		// Offsetting backward along the rotated view keeps the target straight in front of the
 		// camera.

@@ -1,5 +1,5 @@
 /*
- * On Start, sets the object's rotation to the default Quaternion value and moves it to its
+ * On Start, sets the object's rotation to the identity and moves it to its
  * parent's origin.
  */
 using UnityEngine;
@@ -12,7 +12,7 @@ public class SceneCameraTheft : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        transform.rotation=default;
+        transform.rotation=Quaternion.identity;
         transform.localPosition = new Vector3(0f, 0f, 0f);
     }
 }

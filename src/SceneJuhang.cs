@@ -920,7 +920,7 @@ public class SceneJuhang : MonoBehaviour
         if (number == 20)
         {
             gamjumtxt.text = "在前途变更禁止场所变更前途";
-            gamjumtxt2.text = "-5分";
+            gamjumtxt2.text = "-7分";
         }
         if (number == 21)
         {
@@ -1022,7 +1022,7 @@ public class SceneJuhang : MonoBehaviour
         if (number == 40)
         {
             gamjumtxt.text = "扣除未能停止启动信号的可能性。";
-            gamjumtxt2.text = "-5分";
+            gamjumtxt2.text = "-3分";
         }
         if (number == 41)
         {
@@ -1079,7 +1079,7 @@ public class SceneJuhang : MonoBehaviour
         if (number == 2)
         {
             gamjumtxt.text = "在前途变更禁止场所变更前途";
-            gamjumtxt2.text = "-7分";
+            gamjumtxt2.text = "-5分";
         }
         if (number == 3)
         {

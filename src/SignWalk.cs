@@ -36,6 +36,8 @@ public class SignWalk : MonoBehaviour {
     public void OnEnable() {
         vPos = 0f;
         mytimerSign = 20f;
+        HidenSignUp.SetActive(true);
+        HidenSignDown.SetActive(false);
         BlueBoy.gameObject.SetActive(true);
         BoyMoveAnim.SetBool("Move", true);
         BoyMoveAnim.SetBool("Move", false);

@@ -39,6 +39,15 @@ public class CameraTests : World
         Near(Quaternion.Euler(20, 24, 0) * new Vector3(0, 0, -5), orbit.transform.position);
     }
 
+    [Fact]
+    public void C1_an_obstacle_between_target_and_camera_brings_the_camera_to_it()
+    {
+        MouseOrbit orbit = Orbit();
+        Physics.SetRaycastHit(new RaycastHit { distance = 2f });
+        Engine.Step();
+        Near(Quaternion.Euler(20, 0, 0) * new Vector3(0, 0, -2), orbit.transform.position);
+    }
+
     [Theory]
     [InlineData(-100f, 10f, 80f, 0.5f)]  // pitch 260 and distance -45: both at their upper/lower limit
     [InlineData(100f, -10f, -20f, 15f)]  // pitch -220 and distance 55
@@ -75,6 +84,7 @@ public class CameraTests : World
         Near(new Vector3(0, 0, -1), flare.transform.forward);
         Near(rig.transform.position, theft.transform.position);
         Near(Vector3.zero, theft.transform.eulerAngles);
+        Assert.Equal(1f, theft.transform.rotation.w, 3);
     }
 
     [Fact]

@@ -478,6 +478,11 @@ public class CourseTests : World
         Enter(z);
         Assert.Equal(111, S.Ginung.GvarIn);
         Assert.Equal("", G.gamjumtxt.text);
+        GStopLinecollider other = Zone(0);
+        Step();
+        Sign.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(0, 1.56f);
+        Enter(other);
+        Assert.Equal(111, S.Ginung.GvarIn);
         Engine.StepSeconds(7.1f);
         Enter(z);
         Scored(5);

@@ -577,6 +577,7 @@ public class DrivingTests : World
     [Theory]
     [InlineData(0, 1f)]
     [InlineData(30, 1.5f)]
+    [InlineData(200, 3f)]  // past the last ratio the top gear goes on
     public void D11_the_engine_pitch_follows_the_gear_ratios(int kmh, float pitch)
     {
         DrivingScene s = Drive();

@@ -367,9 +367,10 @@ public class MenuTests : World
         Booted();
         IntroMovie intro = Make<IntroMovie>("IntroMovie");
         intro.BeforeIntro = Make("BeforeIntro");
+        intro.selectedVideo = "Intro.mp4";
         Engine.Step(5);
         Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
-        Assert.Contains(Log, m => m.StartsWith("Handheld.PlayFullScreenMovie"));
+        Assert.Contains("Handheld.PlayFullScreenMovie Intro.mp4", Log);
         Assert.True(intro.BeforeIntro.activeSelf);
         Engine.Step();
         Assert.False(intro.BeforeIntro.activeSelf);

@@ -802,6 +802,21 @@ public class RoadTestTests : World
         Assert.False(G.PanelAnim.activeSelf);
     }
 
+    [Theory]
+    [InlineData(60f, -60f, 0.1f, "")]                        // R
+    [InlineData(0f, 60f, 60.1f, "在期限内不遵守指示将被扣除")]  // 3rd gear
+    public void R15_a_manual_car_stops_in_1_or_R_with_the_handbrake_on(float x, float y, float seconds, string notice)
+    {
+        G.SaveData2 = 1;
+        EndStep(3);
+        S.MoveStick(new Vector2(x, y));
+        G.sidegearswnum = 0;
+        Engine.StepSeconds(seconds);
+        Assert.Equal(30, G.audiovar);
+        Assert.Equal("所有考试都已结束。", G.helptext.text);
+        Assert.Equal(notice, G.gamjumtxt.text);
+    }
+
     [Fact]
     public void R15_time_running_out_is_notice_3()
     {

@@ -231,15 +231,17 @@ public class SignalTests : World
         }
     }
 
-    /// <summary>Path points 1 and 2 are (10, 7, 10) and (0, 0, -10); the car sits at the origin.</summary>
+    /// <summary>Path points 1 to 3 are (10, 7, 10), (0, 0, -10) and (-10, 0, 10); the car sits at the origin.</summary>
     [Theory]
     [InlineData(0f, 1, 10.61f)]
     [InlineData(90f, 2, 15f)]
+    [InlineData(0f, 3, -10.61f)]  // the group holds more points than the car has transforms
     public void T4_AI_car_steers_both_front_wheels_toward_its_path_point(float yaw, int point, float steer)
     {
         GameObject group = Make("Path"), car = Make("AICar");
         Make("P1", group).transform.position = new Vector3(10, 7, 10);
         Make("P2", group).transform.position = new Vector3(0, 0, -10);
+        Make("P3", group).transform.position = new Vector3(-10, 0, 10);
         car.transform.rotation = Quaternion.Euler(0, yaw, 0);
         var ai = car.AddComponent<AICarScript>();
         ai.wheelFL = Make<WheelCollider>("FL", car);

@@ -238,11 +238,11 @@ namespace UnityEngine
     public static class Physics
     {
         // Physics is not simulated: rays and lines hit nothing, except that a ray of a given length
-        // with a hit to report meets the hit the host or a test set (SetRaycastHit) within it.
+        // or a line with a hit to report meets the hit the host or a test set (SetRaycastHit) within it.
         static RaycastHit? rayHit;
         public static void SetRaycastHit(RaycastHit? hit) { rayHit = hit; }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = rayHit ?? default; return rayHit.HasValue && rayHit.Value.distance <= maxDistance; }
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { hitInfo = default; return false; }
+        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo) { return Raycast(start, end - start, out hitInfo, (end - start).magnitude); }
     }
 
     public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
