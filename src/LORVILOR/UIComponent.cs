@@ -132,7 +132,7 @@ namespace LORVILOR
         {
             Debug.Log("安卓传来信息 广告 : "+code);
             // Any ad-init result other than 1 ends the chain here.
-            if (code == 1)
+            if (code == (int)ADLoadState.Successful)
             {
                 // The splash event carries no callback, so game-centre init follows at once
                 // without waiting for it.
