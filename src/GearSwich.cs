@@ -3139,18 +3139,18 @@ public class GearSwich : MonoBehaviour
         if ((wiper1.transform.rotation.z < 0.9f) && (wipersw == 0)
               && (wipersw2 == 1))
         {
-            float wx = wiper1.transform.rotation.z;
-            wx = wx + (Time.deltaTime * 1.3f);
-            Quaternion wxx = wiper1.transform.rotation;
-            wxx.z = wx;
+            float wiper1Z = wiper1.transform.rotation.z;
+            wiper1Z = wiper1Z + (Time.deltaTime * 1.3f);
+            Quaternion wiper1Rotation = wiper1.transform.rotation;
+            wiper1Rotation.z = wiper1Z;
 
-            wiper1.transform.rotation = wxx;
+            wiper1.transform.rotation = wiper1Rotation;
 
-            float wtt = wiper2.transform.rotation.z;
-            wtt = wtt + (Time.deltaTime * 1.3f);
-            Quaternion wttt = wiper2.transform.rotation;
-            wttt.z = wtt;
-            wiper2.transform.rotation = wttt;
+            float wiper2Z = wiper2.transform.rotation.z;
+            wiper2Z = wiper2Z + (Time.deltaTime * 1.3f);
+            Quaternion wiper2Rotation = wiper2.transform.rotation;
+            wiper2Rotation.z = wiper2Z;
+            wiper2.transform.rotation = wiper2Rotation;
         }
         else if (wiper1.transform.rotation.z > 0.9f)
         {
@@ -3159,17 +3159,17 @@ public class GearSwich : MonoBehaviour
         }
         if ((wiper1.transform.rotation.z > 0) && (wipersw == 1) && (wipersw2 == 1))
         {
-            float wx = wiper1.transform.rotation.z;
-            wx = wx - (Time.deltaTime * 1.3f);
-            Quaternion wxx = wiper1.transform.rotation;
-            wxx.z = wx;
+            float wiper1Z = wiper1.transform.rotation.z;
+            wiper1Z = wiper1Z - (Time.deltaTime * 1.3f);
+            Quaternion wiper1Rotation = wiper1.transform.rotation;
+            wiper1Rotation.z = wiper1Z;
 
-            wiper1.transform.rotation = wxx;
-            float wtt = wiper2.transform.rotation.z;
-            wtt = wtt - (Time.deltaTime * 1.3f);
-            Quaternion wttt = wiper2.transform.rotation;
-            wttt.z = wtt;
-            wiper2.transform.rotation = wttt;
+            wiper1.transform.rotation = wiper1Rotation;
+            float wiper2Z = wiper2.transform.rotation.z;
+            wiper2Z = wiper2Z - (Time.deltaTime * 1.3f);
+            Quaternion wiper2Rotation = wiper2.transform.rotation;
+            wiper2Rotation.z = wiper2Z;
+            wiper2.transform.rotation = wiper2Rotation;
         }
         else if (wiper1.transform.rotation.z < 0)
         {
