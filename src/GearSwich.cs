@@ -3469,10 +3469,10 @@ public class GearSwich : MonoBehaviour
 
     }
 
-    public void ButtoncheckFun(int other)
+    public void ButtoncheckFun(int section)
     {
 
-        Buttoncheck = other;
+        Buttoncheck = section;
 
         endchro.SetActive(false);
         endchro1.SetActive(false);
