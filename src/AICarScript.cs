@@ -34,18 +34,18 @@ public class AICarScript : MonoBehaviour {
 	}
 	//获取路径
 	public void GetPath () {
-		Transform[] path1;
-		path1 = pathGroup.GetComponentsInChildren<Transform>();
+		Transform[] groupTransforms;
+		groupTransforms = pathGroup.GetComponentsInChildren<Transform>();
 		path = pathGroup.GetComponentsInChildren<Transform>();
 
 		// i advances for every entry, including pathGroup itself, which GetComponentsInChildren
 		// lists first, so path index n lines up with the nth transform in the group and index 0
 		// keeps pathGroup itself.
 		int i = 0;
-		foreach (Transform path1s in path1)
+		foreach (Transform child in groupTransforms)
 		{
-			if (path1s != pathGroup) {
-				path [i] = path1s;
+			if (child != pathGroup) {
+				path [i] = child;
 			}
 			i++;
 		}

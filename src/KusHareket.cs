@@ -35,10 +35,10 @@ public class KusHareket : MonoBehaviour
 
 		transform.Translate(Vector3.forward * 5 * Time.deltaTime);
 
-		var distance = transform.position;
-		distance.y = num;
+		var position = transform.position;
+		position.y = num;
 
-		transform.position = distance;
+		transform.position = position;
 	}
 
 	public void Main()

@@ -68,10 +68,10 @@ public SceneJuhang imt4;
 UnityEngine.WheelHit wheelHit = new WheelHit();
 WheelColHit.GetGroundHit(out wheelHit);
 
-		GameObject test = new GameObject("Mark");
-		MeshFilter f = (MeshFilter)test.AddComponent(typeof(MeshFilter));
-		test.AddComponent(typeof(MeshRenderer));
-		Mesh m = new Mesh();
+		GameObject mark = new GameObject("Mark");
+		MeshFilter meshFilter = (MeshFilter)mark.AddComponent(typeof(MeshFilter));
+		mark.AddComponent(typeof(MeshRenderer));
+		Mesh mesh = new Mesh();
 		Vector3[] vertices = new Vector3[4];
 		int[] tri = new int[6];
 
@@ -114,12 +114,12 @@ WheelColHit.GetGroundHit(out wheelHit);
 		tri [4] = 3;
 		tri [5] = 0;
 
-		m.vertices = vertices;
-		m.triangles = tri;
+		mesh.vertices = vertices;
+		mesh.triangles = tri;
 
-		m.RecalculateNormals ();
+		mesh.RecalculateNormals ();
 
-		m.uv = new Vector2[] {
+		mesh.uv = new Vector2[] {
 			new Vector2 (1,0),
 			new Vector2 (0,0),
 			
@@ -127,10 +127,10 @@ WheelColHit.GetGroundHit(out wheelHit);
 			new Vector2 (1,1)
 		};
 
-		f.mesh = m;
+		meshFilter.mesh = mesh;
 
-		test.GetComponent<Renderer> ().material = skidMaterial;
-		test.AddComponent (typeof(DestroyTimerScript));
+		mark.GetComponent<Renderer> ().material = skidMaterial;
+		mark.AddComponent (typeof(DestroyTimerScript));
 		// After 0.2 s of accumulated slip, the timer resets and skidAt2 rises from 0.9 to 1, so
 		// forward slip must be larger to count afterwards.
 		if (mytimer1 <= 0 && imt4.NoSkidding!=1) {
