@@ -21,7 +21,7 @@ public class BreakObject : MonoBehaviour
         health -= damage;
         if (health <= 0)
         {
-            GameObject z = Instantiate(destroyed_ob, transform.position, transform.rotation) as GameObject;
+            Instantiate(destroyed_ob, transform.position, transform.rotation);
             Destroy(gameObject);
         }
     }

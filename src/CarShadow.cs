@@ -14,9 +14,8 @@ public class CarShadow : MonoBehaviour
         transform.position = car.position;
         //キャラの x軸回転を 90度　y軸を車に同じにする
         transform.localRotation = Quaternion.Euler(90f, yaw, 0f);
-        float adjustY = heightS;
         Vector3 newPos = transform.position;
-        newPos.y = adjustY;
+        newPos.y = heightS;
         transform.position = newPos;
     }
     public void Main()

@@ -21,8 +21,6 @@ public class KusHareket : MonoBehaviour
 
 	public void Update()
 	{
-		var num = 0;
-
 		if (direksiyon != null && direksiyon.enabled) {
 			// A tilt of 200 gives 24 degrees of roll here and -1 degree of yaw on the next line.
 			transform.eulerAngles = new Vector3 (0, transform.eulerAngles.y, (direksiyon.EgimiAl () * 6 / 50));
@@ -36,7 +34,7 @@ public class KusHareket : MonoBehaviour
 		transform.Translate(Vector3.forward * 5 * Time.deltaTime);
 
 		var position = transform.position;
-		position.y = num;
+		position.y = 0;
 
 		transform.position = position;
 	}
