@@ -367,8 +367,7 @@ public class GStopLinecollider : MonoBehaviour
         }
         // The crossing sign's texture offset is read on every entry, and the checks below compare
         // it with specific offsets.
-        Vector2 theOffset = UpC.material.mainTextureOffset;
-        StopLineY = theOffset.y;
+        StopLineY = UpC.material.mainTextureOffset.y;
         if ((InColl == 111 || InColl == 222 || InColl == 333) && (StopLineY == 0.345f || StopLineY == 1.56f))
         {
             imt4.GvarIn = InColl;

@@ -58,7 +58,6 @@ public class GamjumLinecollider1 : MonoBehaviour
 
 	public void OnTriggerStay(Collider other)
 	{
-		Vector2 vector;
 		if (!other.CompareTag("MainCar"))
 		{
 			return;
@@ -91,8 +90,7 @@ public class GamjumLinecollider1 : MonoBehaviour
 		}
 		if (CollName == 1000 && CollName2 == 1)
 		{
-			vector = UpC.material.mainTextureOffset;
-			StopLineY = vector.y;
+			StopLineY = UpC.material.mainTextureOffset.y;
 			// The comparison is exact: the countdown runs only while offset y equals 1.345, and
 			// any other value restarts it at 20. For example, 20 s at that offset gives one code
 			// 23 and 40 s gives two.
@@ -112,8 +110,7 @@ public class GamjumLinecollider1 : MonoBehaviour
 		}
 		if (CollName == 1000 && CollName2 == 2)
 		{
-			vector = UpC.material.mainTextureOffset;
-			StopLineY = vector.y;
+			StopLineY = UpC.material.mainTextureOffset.y;
 			if (StopLineY != 0.415f)
 			{
 				mytimer20 = 20f;
@@ -134,8 +131,7 @@ public class GamjumLinecollider1 : MonoBehaviour
 		{
 			return;
 		}
-		vector = UpC.material.mainTextureOffset;
-		StopLineY = vector.y;
+		StopLineY = UpC.material.mainTextureOffset.y;
 		if (StopLineY != 0.21f)
 		{
 			mytimer20 = 20f;

@@ -26,8 +26,7 @@ public class NaviColl : MonoBehaviour
 	public void OnTriggerEnter(Collider other)
 	{
 		// Colliders without the MainCar tag are ignored.
-		bool flag = other.CompareTag("MainCar");
-		if (flag)
+		if (other.CompareTag("MainCar"))
 		{
 			this.imt4.Navi2Var = Navi2;
 			// A CollN of 150 records and shows 100, while 300 and 10 show their own value; any
