@@ -35,13 +35,13 @@ public class StopLinecolliderCrossOut : MonoBehaviour
             imt4.Gamjum(47);
         if ((InColl == 13 || InColl == 33) && StopLineY != 0.21f && imt3.breakon == 0 && imt3.slider.value == 3.0)
             imt4.Gamjum(47);
-        if ((InColl == 14 || InColl == 34) && (double)StopLineX == 0.0 && imt3.breakon == 0 && imt3.slider.value == 3.0)
+        if ((InColl == 14 || InColl == 34) && StopLineX == 0.0 && imt3.breakon == 0 && imt3.slider.value == 3.0)
             imt4.Gamjum(47);
         if ((InColl == 21 || InColl == 41) && StopLineY != 0.345f && imt3.breakon == 0 && imt3.slider.value == 3.0)
             imt4.Gamjum(47);
         if ((InColl == 22 || InColl == 42) && StopLineY != 0.345f && imt3.breakon == 0 && imt3.slider.value == 3.0)
             imt4.Gamjum(47);
-        if ((InColl == 23 || InColl == 43) && (double)StopLineX == 0.0 && imt3.breakon == 0 && imt3.slider.value == 3.0)
+        if ((InColl == 23 || InColl == 43) && StopLineX == 0.0 && imt3.breakon == 0 && imt3.slider.value == 3.0)
             imt4.Gamjum(47);
     }
     
@@ -75,12 +75,12 @@ public class StopLinecolliderCrossOut : MonoBehaviour
             imt4.Gamjum(1);
         // Lanes 14/34 and 23/43 use StopLineX instead. A value of 0.5 records the lane and 0.0
         // penalises it; any other value does neither.
-        if ((InColl == 14 || InColl == 34) && (double)StopLineX == 0.5)
+        if ((InColl == 14 || InColl == 34) && StopLineX == 0.5)
         {
             imt4.GvarIn = InColl;
 
         }
-        if ((InColl == 14 || InColl == 34) && (double)StopLineX == 0.0)
+        if ((InColl == 14 || InColl == 34) && StopLineX == 0.0)
             imt4.Gamjum(1);
         if ((InColl == 21 || InColl == 41) && StopLineY == 0.345f)
         {
@@ -96,12 +96,12 @@ public class StopLinecolliderCrossOut : MonoBehaviour
         }
         if ((InColl == 22 || InColl == 42) && StopLineY != 0.345f)
             imt4.Gamjum(1);
-        if ((InColl == 23 || InColl == 43) && (double)StopLineX == 0.5)
+        if ((InColl == 23 || InColl == 43) && StopLineX == 0.5)
         {
             imt4.GvarIn = InColl;
 
         }
-        if ((InColl == 23 || InColl == 43) && (double)StopLineX == 0.0)
+        if ((InColl == 23 || InColl == 43) && StopLineX == 0.0)
             imt4.Gamjum(1);
 
         // Each exit lane accepts only certain entry lanes. For example, with OutColl 11, GvarIn 41
@@ -195,7 +195,7 @@ public class StopLinecolliderCrossOut : MonoBehaviour
         else if (OutColl == 43)
             imt4.Gamjum(5);
         // This reduces to: InColl is 1–4 and StopLineX is exactly 0.0, which gives Gamjum(12).
-        if ((InColl != 1 && InColl != 2 && (InColl != 3 && InColl != 4) || (double)StopLineX != 0.5) && (InColl == 1 || InColl == 2 || InColl == 3 || InColl == 4) && (double)StopLineX == 0.0)
+        if ((InColl != 1 && InColl != 2 && (InColl != 3 && InColl != 4) || StopLineX != 0.5) && (InColl == 1 || InColl == 2 || InColl == 3 || InColl == 4) && StopLineX == 0.0)
             imt4.Gamjum(12);
         // Signal zones 2, 3, 4 and 1 pair with entry lanes 11, 21, 31 and 41. If arrowlight1 is
         // off and arrowLChk is not 1, the penalty is scheduled for 0.3 s later.

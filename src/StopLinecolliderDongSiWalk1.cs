@@ -34,7 +34,7 @@ public class StopLinecolliderDongSiWalk1 : MonoBehaviour
 		{
 			imt4.Gamjum(47);
 		}
-		if ((InColl == 14 || InColl == 34) && (double)StopLineX == 0.0 && imt3.breakon == 0 && imt3.slider.value == 3f)
+		if ((InColl == 14 || InColl == 34) && StopLineX == 0.0 && imt3.breakon == 0 && imt3.slider.value == 3f)
 		{
 			imt4.Gamjum(47);
 		}
@@ -46,7 +46,7 @@ public class StopLinecolliderDongSiWalk1 : MonoBehaviour
 		{
 			imt4.Gamjum(47);
 		}
-		if ((InColl == 23 || InColl == 43) && (double)StopLineX == 0.0 && imt3.breakon == 0 && imt3.slider.value == 3f)
+		if ((InColl == 23 || InColl == 43) && StopLineX == 0.0 && imt3.breakon == 0 && imt3.slider.value == 3f)
 		{
 			imt4.Gamjum(47);
 		}
@@ -90,9 +90,9 @@ public class StopLinecolliderDongSiWalk1 : MonoBehaviour
 		{
 			imt4.GvarIn = InColl;
 		}
-		if (!((InColl == 14 || InColl == 34) && (double)StopLineX == 0.5))
+		if (!((InColl == 14 || InColl == 34) && StopLineX == 0.5))
 		{
-			if ((InColl == 14 || InColl == 34) && (double)StopLineX == 0.0)
+			if ((InColl == 14 || InColl == 34) && StopLineX == 0.0)
 			{
 				imt4.Gamjum(1);
 			}
@@ -123,9 +123,9 @@ public class StopLinecolliderDongSiWalk1 : MonoBehaviour
 		{
 			imt4.GvarIn = InColl;
 		}
-		if (!((InColl == 23 || InColl == 43) && (double)StopLineX == 0.5))
+		if (!((InColl == 23 || InColl == 43) && StopLineX == 0.5))
 		{
-			if ((InColl == 23 || InColl == 43) && (double)StopLineX == 0.0)
+			if ((InColl == 23 || InColl == 43) && StopLineX == 0.0)
 			{
 				imt4.Gamjum(1);
 			}
@@ -230,7 +230,7 @@ public class StopLinecolliderDongSiWalk1 : MonoBehaviour
 		{
 			imt4.Gamjum(5);
 		}
-		if ((InColl == 1 || InColl == 2 || InColl == 3 || InColl == 4) && (double)StopLineX == 0.0)
+		if ((InColl == 1 || InColl == 2 || InColl == 3 || InColl == 4) && StopLineX == 0.0)
 		{
 			imt4.Gamjum(12);
 		}
