@@ -197,12 +197,12 @@ public class SceneJuhang : MonoBehaviour
 
 
     /// <summary>
-    /// Keeps the device screen from dimming (-1 is Unity's never-sleep value) and requests 1280×720
+    /// Keeps the device screen from dimming (SleepTimeout.NeverSleep) and requests 1280×720
     /// full screen as the scene wakes, just as SceneGinung does.
     /// </summary>
     public void Awake()
     {
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         Screen.SetResolution(1280, 720, true);
     }
 
@@ -415,10 +415,10 @@ public class SceneJuhang : MonoBehaviour
         // Nothing at all happens unless the assigned MainCar object carries the MainCar tag.
         if (MainCar.CompareTag("MainCar"))
         {
-            // When the channel value is 1, an extra platform call with argument 4 is made before
-            // any code is handled.
-            if (LORVILOR.PlatformMessage.mChannel == 1)
-                LORVILOR.GameEntry.OPPOSDK.OPPOCommon(4);
+            // On the OPPO channel, an extra EVENT_ADINSERT platform call is made before any code
+            // is handled.
+            if (LORVILOR.PlatformMessage.mChannel == LORVILOR.PlatformMessage.PLATFORM_OPPO)
+                LORVILOR.GameEntry.OPPOSDK.OPPOCommon(LORVILOR.OPPOSDKComponent.EVENT_ADINSERT);
 
             // Re-arms Update's first stage so the new notice freezes time again.
             gamjumkey = 0;
