@@ -9,11 +9,9 @@
  */
 using UnityEngine;
 
-// Token: 0x0200007B RID: 123
 [System.Serializable]
 public class StopLinecolliderIlbanWalk2 : MonoBehaviour
 {
-    // Token: 0x06000F42 RID: 3906 RVA: 0x00066F08 File Offset: 0x00065108
     public void OnTriggerExit(Collider other)
     {
 		// Both fields take the same vPos, so the X and Y tests below check one value against
@@ -54,7 +52,6 @@ public class StopLinecolliderIlbanWalk2 : MonoBehaviour
         }
     }
 
-    // Token: 0x06000F43 RID: 3907 RVA: 0x0006703C File Offset: 0x0006523C
     public void OnTriggerEnter(Collider other)
     {
         // CRvarOut on the shared imt4 is reset on every entry into any instance's trigger.
@@ -267,7 +264,6 @@ public class StopLinecolliderIlbanWalk2 : MonoBehaviour
             }
         }
     }
-    // Token: 0x06000F44 RID: 3908 RVA: 0x000674F6 File Offset: 0x000656F6
     public void WayLightChk()
     {
         // Runs only from the delayed Invoke and calls Gamjum(29) without checking the light state
@@ -275,7 +271,6 @@ public class StopLinecolliderIlbanWalk2 : MonoBehaviour
         imt4.Gamjum(29);
 	}
 
-    // Token: 0x06000F45 RID: 3909 RVA: 0x00067500 File Offset: 0x00065700
     public void WayLightChk2()
     {
         // Acts only when exactly one arrow light is 1, calling the switch method for that light;
@@ -290,29 +285,21 @@ public class StopLinecolliderIlbanWalk2 : MonoBehaviour
         }
     }
 
-    // Token: 0x06000F46 RID: 3910 RVA: 0x000040D1 File Offset: 0x000022D1
     public void Main()
     {
     }
 
-    // Token: 0x0400111A RID: 4378
     public int InColl;
 
-    // Token: 0x0400111B RID: 4379
     public int OutColl;
 
-    // Token: 0x0400111C RID: 4380
     public float StopLineY;
 
-    // Token: 0x0400111D RID: 4381
     public float StopLineX;
 
-    // Token: 0x0400111E RID: 4382
     public SceneJuhang imt4;
 
-    // Token: 0x0400111F RID: 4383
     public GearSwich imt3;
 
-    // Token: 0x04001120 RID: 4384
     public SignWalk_4_1 imtS;
 }
