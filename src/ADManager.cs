@@ -105,15 +105,15 @@ public class ADManager : MonoBehaviour
     /// that value followed by a fixed mail-domain suffix, so "12345" is shown as "12345@" plus the
     /// domain.
     /// </summary>
-    public void SetEmail(string type)
+    public void SetEmail(string account)
     {
-        if (type == "0")
+        if (account == "0")
         {
             EmailPanel.SetActive(false);
             return;
         }
         EmailPanel.SetActive(true);
-        email.text = type+"@qq.com";
+        email.text = account+"@qq.com";
     }
     // Start is called before the first frame update
     void Start()

@@ -17,8 +17,8 @@ public class CameraLook : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 targotpos = target.transform.position - transform.position;
-        targotpos.x = targotpos.z = 0;
-        transform.LookAt(target.transform.position - targotpos);
+        Vector3 targetOffset = target.transform.position - transform.position;
+        targetOffset.x = targetOffset.z = 0;
+        transform.LookAt(target.transform.position - targetOffset);
     }
 }

@@ -7,18 +7,18 @@ using UnityEngine;
 
 public class Choosecar:MonoBehaviour
 {
-    int flag;
+    int clickCount;
     public void OnClickBtn()
     {
-        flag += 1; 
+        clickCount += 1; 
     }
 
     private void Update()
     {
-        if (flag==3)
+        if (clickCount==3)
         {
             Debug.Log("asdfasfsd");
-            flag = 0;
+            clickCount = 0;
             if (LORVILOR.PlatformMessage.mChannel==1)
             {
                 LORVILOR.GameEntry.OPPOSDK.OPPOCommon(4);

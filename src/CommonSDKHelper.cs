@@ -29,16 +29,16 @@ public class CommonSDKHelper : MonoBehaviour
             // The hundreds digit picks the handler and the remainder is its sub-id. For example,
             // 304 goes to GameEntry.HUAWEISDK with sub-id 4, and 112 goes to GameEntry.OPPOSDK
             // with sub-id 12. Other types are dequeued and dropped.
-            int iMsgYype = iMsgId / 100;
+            int iMsgType = iMsgId / 100;
             int iMsgSubId = iMsgId % 100;
 
-            if (iMsgYype==3)
+            if (iMsgType==3)
             {
                 GameEntry.HUAWEISDK.HandlerCallBack(iMsgSubId, msgData);
-            }else if (iMsgYype==2)
+            }else if (iMsgType==2)
             {
                 GameEntry.VIVOSDK.HandlerCallBack(iMsgSubId, msgData);
-            }else if (iMsgYype==1)
+            }else if (iMsgType==1)
             {
                 GameEntry.OPPOSDK.HandlerCallBack(iMsgSubId, msgData);
             }

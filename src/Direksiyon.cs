@@ -93,14 +93,14 @@ public class Direksiyon : MonoBehaviour {
     {
       // E.g. 200 × 0.02 s gives 4 degrees per frame, snapping to zero when less remains; this also
       // runs on the grab frame.
-      float num = direksiyonDuzelmeHizi * Time.deltaTime;
+      float duzelmeMiktari = direksiyonDuzelmeHizi * Time.deltaTime;
       
-      if (Mathf.Abs(num) > Mathf.Abs(direksiyonEgim))
+      if (Mathf.Abs(duzelmeMiktari) > Mathf.Abs(direksiyonEgim))
         direksiyonEgim = 0.0f;
       else if ((double) direksiyonEgim > 0.0)
-        direksiyonEgim -= num;
+        direksiyonEgim -= duzelmeMiktari;
       else
-        direksiyonEgim += num;
+        direksiyonEgim += duzelmeMiktari;
     }
   }
 

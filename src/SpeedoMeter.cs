@@ -15,7 +15,7 @@ public class SpeedoMeter : MonoBehaviour
     {
         // Speeds are clamped to 0–100. For example, 50 gives t = 0.5, which is about -91.24
         // degrees; anything above 100 stays at -226.48.
-        float num = Mathf.Lerp(minAngle, maxAngle, Mathf.InverseLerp(0f, 100f, RGBDY.velocity.magnitude));
-        rectT.transform.eulerAngles = new Vector3(0f, 0f, num);
+        float angle = Mathf.Lerp(minAngle, maxAngle, Mathf.InverseLerp(0f, 100f, RGBDY.velocity.magnitude));
+        rectT.transform.eulerAngles = new Vector3(0f, 0f, angle);
     }
 }
