@@ -12,8 +12,7 @@ public class GizmoObject : MonoBehaviour
      void OnDrawGizmos()
      {
        Gizmos.color = GColor;
-         Vector3 temp = transform.TransformDirection(Vector3.forward) / 2;
-        Gizmos.DrawRay(transform.position, temp);
+        Gizmos.DrawRay(transform.position, transform.TransformDirection(Vector3.forward) / 2);
          Gizmos.matrix = Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one * GSize);
          Gizmos.DrawCube(Vector3.zero, Vector3.one * GSize);
     }
