@@ -97,7 +97,7 @@ public class Direksiyon : MonoBehaviour {
       
       if (Mathf.Abs(duzelmeMiktari) > Mathf.Abs(direksiyonEgim))
         direksiyonEgim = 0.0f;
-      else if ((double) direksiyonEgim > 0.0)
+      else if (direksiyonEgim > 0.0)
         direksiyonEgim -= duzelmeMiktari;
       else
         direksiyonEgim += duzelmeMiktari;
@@ -110,7 +110,7 @@ public class Direksiyon : MonoBehaviour {
     
     GUIUtility.RotateAroundPivot(-direksiyonEgim, direksiyonKonum.center + deltaPivot);
     
-    GUI.DrawTexture(direksiyonKonum, (Texture) direksiyonTexture);
+    GUI.DrawTexture(direksiyonKonum, direksiyonTexture);
     
     // Restoring the saved matrix keeps later GUI drawing unrotated.
     GUI.matrix = matrix;
