@@ -539,44 +539,44 @@ public class DemoManager : MonoBehaviour
         ButtonSound.Play();
         if (index != 1 && index != 2 && index != 3 && index != 6 && index != 7 && index != 9 && index != 12)
         {
-            float num = sportsCars[index].transform.Find("body").GetComponent<MeshRenderer>().materials[0].color.g;
-            if (num > 0.823 && num < 0.824)
+            float green = sportsCars[index].transform.Find("body").GetComponent<MeshRenderer>().materials[0].color.g;
+            if (green > 0.823 && green < 0.824)
             {
                 Collorno2 = 0;
             }
-            else if (num > 0.141 && num < 0.142)
+            else if (green > 0.141 && green < 0.142)
             {
                 Collorno2 = 1;
             }
-            else if (num > 0.725 && num < 0.726)
+            else if (green > 0.725 && green < 0.726)
             {
                 Collorno2 = 2;
             }
-            else if (num > 0.392 && num < 0.393)
+            else if (green > 0.392 && green < 0.393)
             {
                 Collorno2 = 3;
             }
-            else if (num > 0.073 && num < 0.074)
+            else if (green > 0.073 && green < 0.074)
             {
                 Collorno2 = 4;
             }
-            else if (num > 0.145 && num < 0.146)
+            else if (green > 0.145 && green < 0.146)
             {
                 Collorno2 = 5;
             }
-            else if (num > 0.615 && num < 0.616)
+            else if (green > 0.615 && green < 0.616)
             {
                 Collorno2 = 6;
             }
-            else if (num > 0.156 && num < 0.157)
+            else if (green > 0.156 && green < 0.157)
             {
                 Collorno2 = 7;
             }
-            else if (num == 0)
+            else if (green == 0)
             {
                 Collorno2 = 8;
             }
-            else if (num == 1)
+            else if (green == 1)
             {
                 Collorno2 = 9;
             }
