@@ -30,8 +30,8 @@ public class CommonSDKComponent : MonoBehaviour
         }
 
         //绑定SDK类的名字，这样SDK就可以反过来调unity的方法
-        AndroidJavaClass m_GameHelperClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        m_GameHelperJavaClass = m_GameHelperClass.GetStatic<AndroidJavaObject>("currentActivity");
+        AndroidJavaClass unityPlayerClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+        m_GameHelperJavaClass = unityPlayerClass.GetStatic<AndroidJavaObject>("currentActivity");
         Debug.Log("Platform Init com.lorvalin.minigame.MessageMaster");
     }
 
