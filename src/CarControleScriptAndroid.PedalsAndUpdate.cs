@@ -12,9 +12,8 @@ public partial class CarControleScriptAndroid : MonoBehaviour
 	}
 	public void accelenter ()
 	{
-		float a = 0.3f;
 		Color color = AccelBTn.color;
-		color.r = a;
+		color.r = 0.3f;
 		AccelBTn.color = color;
 		if (gearRwork == 0 && imt2.keyswnum == 1 && imt2.slider.value == 3f && imt2.sidegearswnum == 1) {
 			MotorInputTouch = 1f;
@@ -34,9 +33,8 @@ public partial class CarControleScriptAndroid : MonoBehaviour
 	}
 	public void accelexit ()
 	{
-		int a = 1;
 		Color color = AccelBTn.color;
-		color.r = a;
+		color.r = 1f;
 		AccelBTn.color = color;
 		MotorCo = 0f;
 		if (NitroChk == 1) {
@@ -66,9 +64,8 @@ public partial class CarControleScriptAndroid : MonoBehaviour
 	public void cluchienter ()
 	{
 		SliderTBack2.SetActive (false);
-		float a = 0.3f;
 		Color color = CluchiBTn.color;
-		color.r = a;
+		color.r = 0.3f;
 		CluchiBTn.color = color;
 		if (currentSpeed <= 10) {
 			if (imt6.GearNum == 1 || imt6.GearNum == 2) {
@@ -84,16 +81,14 @@ public partial class CarControleScriptAndroid : MonoBehaviour
 		SliderTBack2.SetActive (true);
 		MotorInputTouch = 0f;
 		MotorCo = 0f;
-		int a = 1;
 		Color color = CluchiBTn.color;
-		color.r = a;
+		color.r = 1f;
 		CluchiBTn.color = color;
 	}
 	public void brakeenter ()
 	{
-		float a = 0.3f;
 		Color color = BrakeBTn.color;
-		color.r = a;
+		color.r = 0.3f;
 		BrakeBTn.color = color;
 		BTN.enabled = false;
 		breakon = 1;
@@ -145,9 +140,8 @@ public partial class CarControleScriptAndroid : MonoBehaviour
 			SpoilerAnim.Play ("Bugatti_spoiler_DownDown");
 			SpoilerUp = 0;
 		}
-		int a = 1;
 		Color color = BrakeBTn.color;
-		color.r = a;
+		color.r = 1f;
 		BrakeBTn.color = color;
 		breakon = 0;
 		imt2.breakon = 0;
@@ -337,13 +331,11 @@ public partial class CarControleScriptAndroid : MonoBehaviour
 			brakeexit ();
 		}
 		if (imt2.checkScene == 1) {
-			float a = base.transform.position.z * 5.4f - 1494f;
 			Vector3 localPosition = MiniMapPoint.transform.localPosition;
-			localPosition.x = a;
+			localPosition.x = base.transform.position.z * 5.4f - 1494f;
 			MiniMapPoint.transform.localPosition = localPosition;
-			float a2 = base.transform.position.x * -5f + 546f;
 			Vector3 localPosition2 = MiniMapPoint.transform.localPosition;
-			localPosition2.y = a2;
+			localPosition2.y = base.transform.position.x * -5f + 546f;
 			MiniMapPoint.transform.localPosition = localPosition2;
 			MiniMapPoint.transform.localRotation = Quaternion.Euler (0f, 0f, -base.transform.localEulerAngles.y);
 			if (MiniMapPointImg.color.g >= 1f) {
@@ -352,14 +344,12 @@ public partial class CarControleScriptAndroid : MonoBehaviour
 				mytimerAni = 0;
 			}
 			if (mytimerAni == 1) {
-				float num = MiniMapPointImg.color.g - Time.deltaTime * 0.5f;
 				Color color = MiniMapPointImg.color;
-				color.g = num;
+				color.g = MiniMapPointImg.color.g - Time.deltaTime * 0.5f;
 				MiniMapPointImg.color = color;
 			} else if (mytimerAni == 0) {
-				float num2 = MiniMapPointImg.color.g + Time.deltaTime * 0.5f;
 				Color color2 = MiniMapPointImg.color;
-				color2.g = num2;
+				color2.g = MiniMapPointImg.color.g + Time.deltaTime * 0.5f;
 				MiniMapPointImg.color = color2;
 			}
 		}
