@@ -143,13 +143,11 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    ((MeshRenderer)carnum[SaveData].GetComponent(typeof(MeshRenderer)))
     .materials[0]
     .color = colorButtons[SaveData2].color;
-   float zPosLF = -1.83f;
    Vector3 pos = Lens_flare_RR.transform.localPosition;
-   pos.z = zPosLF;
+   pos.z = -1.83f;
    Lens_flare_RR.transform.localPosition = pos;
-   float zPosRF = -1.83f;
    Vector3 pos1 = Lens_flare_RL.transform.localPosition;
-   pos1.z = zPosRF;
+   pos1.z = -1.83f;
    Lens_flare_RL.transform.localPosition = pos1;
   }
 
@@ -1229,140 +1227,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    maxTorque = 150;
    topSpeed = 300;
 
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.531f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.531f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -1.445f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -1.445f;
    BackMirror.transform.localPosition = pos2;
 
-   int posxL = -1;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -1;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.18f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.18f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.37f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.37f;
    SideMirrorL.transform.localPosition = posL2;
 
-   int posxR = 1;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 1;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.18f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.18f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.37f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.37f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.26f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.26f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.419f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.419f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 0.848f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 0.848f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.696f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.696f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = 0.007f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = 0.007f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 1.81f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 1.81f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.679f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.679f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = 0.007f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = 0.007f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 1.81f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 1.81f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.501f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.501f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = 0.101f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = 0.101f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -2.04f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -2.04f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.517f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.517f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = 0.101f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = 0.101f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -2.04f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -2.04f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.18f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.18f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   float poszG = -0.07f;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = -0.07f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.6f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.6f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   int posyGS = 1;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 1;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   int poszGS = 4;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 4;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 1)
@@ -1372,140 +1340,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    topSpeed = 300;
    HandleObj.sprite = Handle_1;
    EngAudioAcces.clip = EnginSound_1.clip;
-   float posxD = -0.352f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.352f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.770f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.770f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 1.367f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 1.367f;
    DownCamera.transform.localPosition = posD2;
 
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.840f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.840f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -1.38f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -1.38f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -1.1f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -1.1f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.67f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.67f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 1.32f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 1.32f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 1.1f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 1.1f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.670f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.670f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 1.32f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 1.32f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posx_LF_R = 0.696f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.696f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = 0.206f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = 0.206f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 1.964f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 1.964f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.679f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.679f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = 0.206f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = 0.206f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 1.964f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 1.964f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.808f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.808f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = -0.143f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = -0.143f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -2.689f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -2.689f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.77f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.77f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = -0.141f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = -0.141f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -2.73f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -2.73f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.16f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.16f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   float poszG = -0.24f;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = -0.24f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.6f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.6f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   int posyGS = 1;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 1;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 4.75f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 4.75f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 2)
@@ -1516,140 +1454,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    maxTorque = 350;
    topSpeed = 550;
 
-   float posxD = -0.4f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.4f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 1.16f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.z = posyD;
+   posD1.z = 1.16f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 1.72f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.y = poszD;
+   posD2.y = 1.72f;
    DownCamera.transform.localPosition = posD2;
 
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 1.36f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 1.36f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -6.840f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -6.840f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -1.380f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -1.380f;
    SideMirrorL.transform.localPosition = posL;
-   int posyL = 1;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 1;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 1.32f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 1.32f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 1.380f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 1.380f;
    SideMirrorR.transform.localPosition = posR;
-   int posyR = 1;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 1;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 1.32f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 1.32f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posx_LF_R = 1.144f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 1.144f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = 0.135f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = 0.135f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 2.356f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 2.356f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -1.123f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -1.123f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = 0.14f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = 0.14f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 2.389f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 2.389f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.787f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.787f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = 0.544f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = 0.544f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -8.225f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -8.225f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.793f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.793f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = 0.544f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = 0.544f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -8.265f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -8.265f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.88f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.88f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   float poszG = -2.88f;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = -2.88f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 2.5f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 2.5f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   float posyGS = 2.54f;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 2.54f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 10.7f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 10.7f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 3)
@@ -1659,143 +1567,113 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    EngAudioAcces.clip = null;
    maxTorque = 200;
    topSpeed = 400;
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.475f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.475f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -1.286f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -1.286f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -0.9727f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -0.9727f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.18f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.18f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.514f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.514f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 0.9589f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 0.9589f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.18f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.18f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.514f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.514f;
    SideMirrorR.transform.localPosition = posR2;
 
 
 
-   float posxD = -0.26f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.26f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.305f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.305f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 0.97f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 0.97f;
    DownCamera.transform.localPosition = posD2;
 
 
-   float posx_LF_R = 0.783f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.783f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = -0.044f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = -0.044f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 2.056f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 2.056f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.786f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.786f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = -0.06f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = -0.06f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 2.062f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 2.062f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.635f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.635f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = -0.005f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = -0.005f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -1.992f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -1.992f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.639f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.639f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = -0.005f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = -0.005f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -1.996f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -1.996f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.03f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.03f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   float poszG = 0.13f;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0.13f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.87f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.87f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   float posyGS = 0.82f;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 0.82f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 4.12f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 4.12f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 4)
@@ -1805,140 +1683,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    topSpeed = 300;
    HandleObj.sprite = Handle_4;
    EngAudioAcces.clip = EnginSound_1.clip;
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.420f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.420f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -1.582f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -1.582f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -0.801f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -0.801f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.18f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.18f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.312f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.312f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 0.825f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 0.825f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.18f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.18f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.312f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.312f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.2f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.2f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.443f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.443f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 0.633f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 0.633f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.696f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.696f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = 0.07f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = 0.07f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 1.27f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 1.27f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.679f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.679f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = 0.07f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = 0.07f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 1.27f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 1.27f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.501f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.501f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = 0.23f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = 0.23f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -1.6f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -1.6f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.517f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.517f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = 0.23f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = 0.23f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -1.6f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -1.6f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.03f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.03f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   int poszG = 0;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.6f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.6f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   int posyGS = 1;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 1;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 3.37f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 3.37f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 5)
@@ -1947,140 +1795,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    topSpeed = 550;
    HandleObj.sprite = Handle_5;
    EngAudioAcces.clip = EnginSound_1.clip;
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.280f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.280f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -1.18f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -1.18f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -0.934f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -0.934f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.0630f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.0630f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.546f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.546f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 0.95f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 0.95f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.0630f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.0630f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.546f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.546f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.283f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.283f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.195f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.195f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 1.237f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 1.237f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.696f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.696f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = -0.145f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = -0.145f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 1.964f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 1.964f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.679f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.679f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = -0.145f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = -0.145f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 1.964f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 1.964f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.610f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.610f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = 0.042f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = 0.042f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -1.94f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -1.94f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.63f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.63f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = 0.042f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = 0.042f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -1.94f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -1.94f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.03f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.03f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   int poszG = 0;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.6f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.6f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   float posyGS = .67f;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = .67f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 4.3f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 4.3f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 6)
@@ -2091,140 +1909,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    maxTorque = 250;
    topSpeed = 400;
 
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.633f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.633f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -2.195f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -2.195f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -1.135f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -1.135f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.4f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.4f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.92f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.92f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 1.078f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 1.078f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.4f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.4f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.92f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.92f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.2f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.2f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.621f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.621f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 1.639f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 1.639f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.841f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.841f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = 0.09f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = 0.09f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 2.308f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 2.308f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.885f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.885f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = 0.092f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = 0.092f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 2.318f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 2.318f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.806f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.806f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = 0.319f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = 0.319f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -2.283f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -2.283f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.743f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.743f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = 0.319f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = 0.319f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -2.297f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -2.297f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.03f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.03f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   int poszG = 0;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.82f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.82f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   float posyGS = 1.07f;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 1.07f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   int poszGS = 5;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 5;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 7)
@@ -2234,140 +2022,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    topSpeed = 550;
    HandleObj.sprite = Handle_5;
    EngAudioAcces.clip = null;
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.280f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.280f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -1.18f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -1.18f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -0.934f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -0.934f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.0630f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.0630f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.546f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.546f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 0.95f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 0.95f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.0630f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.0630f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.546f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.546f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.283f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.283f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.195f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.195f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 1.237f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 1.237f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.696f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.696f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = -0.145f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = -0.145f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 1.964f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 1.964f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.679f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.679f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = -0.145f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = -0.145f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 1.964f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 1.964f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.624f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.624f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = -0.049f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = -0.049f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -2.055f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -2.055f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.616f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.616f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = -0.049f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = -0.049f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -2.055f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -2.055f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.03f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.03f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   int poszG = 0;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.6f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.6f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   float posyGS = .67f;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = .67f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 4.3f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 4.3f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 9)
@@ -2379,140 +2137,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    maxTorque = 300;
    topSpeed = 400;
 
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.420f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.420f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -1.766f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -1.766f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -0.854f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -0.854f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.295f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.295f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.566f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.566f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 0.911f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 0.911f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.295f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.295f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.566f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.566f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.2f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.2f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.39f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.39f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 0.936f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 0.936f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.73f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.73f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = 0.025f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = 0.025f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 1.929f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 1.929f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.686f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.686f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = 0.025f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = 0.025f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 1.929f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 1.929f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.592f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.592f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = 0.17f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = 0.17f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -2.092f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -2.092f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.606f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.606f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = 0.17f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = 0.17f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -2.092f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -2.092f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.15f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.15f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   int poszG = 0;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.58f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.58f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   int posyGS = 1;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 1;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 4.29f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 4.29f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 10)
@@ -2522,140 +2250,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    maxTorque = 600;
    topSpeed = 700;
 
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.33f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.33f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -2.086f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -2.086f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -0.88f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -0.88f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.176f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.176f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.536f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.536f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 0.885f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 0.885f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.176f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.176f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.536f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.536f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.23f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.23f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.22f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.22f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 0.83f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 0.83f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.712f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.712f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = -0.08f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = -0.08f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 2.04f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 2.04f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.704f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.704f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = -0.08f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = -0.08f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 2.04f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 2.04f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.746f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.746f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = 0.132f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = 0.132f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -2.037f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -2.037f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.756f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.756f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = 0.132f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = 0.132f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -2.039f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -2.039f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.03f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.03f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   float poszG = 0.14f;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0.14f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.89f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.89f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   float posyGS = 0.85f;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 0.85f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 4.2f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 4.2f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else if (SaveData == 11)
@@ -2665,140 +2363,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    maxTorque = 200;
    topSpeed = 400;
 
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.33f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.33f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -2.150f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -2.150f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -0.880f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -0.880f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.176f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.176f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.536f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.536f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 0.885f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 0.885f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.176f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.176f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.536f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.536f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.23f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.23f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.22f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.22f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 0.83f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 0.83f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.712f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.712f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = -0.08f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = -0.08f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 2.04f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 2.04f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.704f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.704f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = -0.08f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = -0.08f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 2.04f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 2.04f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.666f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.666f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = 0.094f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = 0.094f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -2.065f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -2.065f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.681f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.681f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = 0.094f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = 0.094f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -2.065f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -2.065f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = 0.03f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = 0.03f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   float poszG = 0.14f;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0.14f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.89f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.89f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   float posyGS = 0.85f;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 0.85f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 4.2f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 4.2f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
   else
@@ -2808,140 +2476,110 @@ public partial class CarControleScriptAndroid : MonoBehaviour {
    maxTorque = 200;
    topSpeed = 400;
 
-   int posx = 0;
    Vector3 pos = BackMirror.transform.localPosition;
-   pos.x = posx;
+   pos.x = 0;
    BackMirror.transform.localPosition = pos;
-   float posy = 0.310f;
    Vector3 pos1 = BackMirror.transform.localPosition;
-   pos1.y = posy;
+   pos1.y = 0.310f;
    BackMirror.transform.localPosition = pos1;
-   float posz = -1.12f;
    Vector3 pos2 = BackMirror.transform.localPosition;
-   pos2.z = posz;
+   pos2.z = -1.12f;
    BackMirror.transform.localPosition = pos2;
 
-   float posxL = -0.908f;
    Vector3 posL = SideMirrorL.transform.localPosition;
-   posL.x = posxL;
+   posL.x = -0.908f;
    SideMirrorL.transform.localPosition = posL;
-   float posyL = 0.104f;
    Vector3 posL1 = SideMirrorL.transform.localPosition;
-   posL1.y = posyL;
+   posL1.y = 0.104f;
    SideMirrorL.transform.localPosition = posL1;
-   float poszL = 0.492f;
    Vector3 posL2 = SideMirrorL.transform.localPosition;
-   posL2.z = poszL;
+   posL2.z = 0.492f;
    SideMirrorL.transform.localPosition = posL2;
 
-   float posxR = 0.903f;
    Vector3 posR = SideMirrorR.transform.localPosition;
-   posR.x = posxR;
+   posR.x = 0.903f;
    SideMirrorR.transform.localPosition = posR;
-   float posyR = 0.104f;
    Vector3 posR1 = SideMirrorR.transform.localPosition;
-   posR1.y = posyR;
+   posR1.y = 0.104f;
    SideMirrorR.transform.localPosition = posR1;
-   float poszR = 0.492f;
    Vector3 posR2 = SideMirrorR.transform.localPosition;
-   posR2.z = poszR;
+   posR2.z = 0.492f;
    SideMirrorR.transform.localPosition = posR2;
 
-   float posxD = -0.335f;
    Vector3 posD = DownCamera.transform.localPosition;
-   posD.x = posxD;
+   posD.x = -0.335f;
    DownCamera.transform.localPosition = posD;
-   float posyD = 0.23f;
    Vector3 posD1 = DownCamera.transform.localPosition;
-   posD1.y = posyD;
+   posD1.y = 0.23f;
    DownCamera.transform.localPosition = posD1;
-   float poszD = 0.947f;
    Vector3 posD2 = DownCamera.transform.localPosition;
-   posD2.z = poszD;
+   posD2.z = 0.947f;
    DownCamera.transform.localPosition = posD2;
 
-   float posx_LF_R = 0.567f;
    Vector3 pos_LF_R = Lens_flare_FR.transform.localPosition;
-   pos_LF_R.x = posx_LF_R;
+   pos_LF_R.x = 0.567f;
    Lens_flare_FR.transform.localPosition = pos_LF_R;
-   float posy_LF_R = -0.248f;
    Vector3 pos_LF_R1 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R1.y = posy_LF_R;
+   pos_LF_R1.y = -0.248f;
    Lens_flare_FR.transform.localPosition = pos_LF_R1;
-   float posz_LF_R = 1.938f;
    Vector3 pos_LF_R2 = Lens_flare_FR.transform.localPosition;
-   pos_LF_R2.z = posz_LF_R;
+   pos_LF_R2.z = 1.938f;
    Lens_flare_FR.transform.localPosition = pos_LF_R2;
 
-   float posx_LF_L = -0.565f;
    Vector3 pos_LF_L = Lens_flare_FL.transform.localPosition;
-   pos_LF_L.x = posx_LF_L;
+   pos_LF_L.x = -0.565f;
    Lens_flare_FL.transform.localPosition = pos_LF_L;
-   float posy_LF_L = -0.248f;
    Vector3 pos_LF_L1 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L1.y = posy_LF_L;
+   pos_LF_L1.y = -0.248f;
    Lens_flare_FL.transform.localPosition = pos_LF_L1;
-   float posz_LF_L = 1.96f;
    Vector3 pos_LF_L2 = Lens_flare_FL.transform.localPosition;
-   pos_LF_L2.z = posz_LF_L;
+   pos_LF_L2.z = 1.96f;
    Lens_flare_FL.transform.localPosition = pos_LF_L2;
 
-   float posx_LF_RF_L = -0.495f;
    Vector3 pos_LF_RF_L = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L.x = posx_LF_RF_L;
+   pos_LF_RF_L.x = -0.495f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L;
-   float posy_LF_RF_L = -0.057f;
    Vector3 pos_LF_RF_L1 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L1.y = posy_LF_RF_L;
+   pos_LF_RF_L1.y = -0.057f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L1;
-   float posz_LF_RF_L = -1.881f;
    Vector3 pos_LF_RF_L2 = Lens_flare_RL.transform.localPosition;
-   pos_LF_RF_L2.z = posz_LF_RF_L;
+   pos_LF_RF_L2.z = -1.881f;
    Lens_flare_RL.transform.localPosition = pos_LF_RF_L2;
 
-   float posx_LF_RF_R = 0.523f;
    Vector3 pos_LF_RF_R = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R.x = posx_LF_RF_R;
+   pos_LF_RF_R.x = 0.523f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R;
-   float posy_LF_RF_R = -0.057f;
    Vector3 pos_LF_RF_R1 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R1.y = posy_LF_RF_R;
+   pos_LF_RF_R1.y = -0.057f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R1;
-   float posz_LF_RF_R = -1.881f;
    Vector3 pos_LF_RF_R2 = Lens_flare_RR.transform.localPosition;
-   pos_LF_RF_R2.z = posz_LF_RF_R;
+   pos_LF_RF_R2.z = -1.881f;
    Lens_flare_RR.transform.localPosition = pos_LF_RF_R2;
 
-   int posxG = 0;
    Vector3 posG = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG.x = posxG;
+   posG.x = 0;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG;
-   float posyG = -0.03f;
    Vector3 posG1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG1.y = posyG;
+   posG1.y = -0.03f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG1;
-   float poszG = 0.1f;
    Vector3 posG2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .center;
-   posG2.z = poszG;
+   posG2.z = 0.1f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).center = posG2;
 
-   float posxGS = 1.6f;
    Vector3 posGS = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS.x = posxGS;
+   posGS.x = 1.6f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS;
-   int posyGS = 1;
    Vector3 posGS1 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS1.y = posyGS;
+   posGS1.y = 1;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS1;
-   float poszGS = 3.99f;
    Vector3 posGS2 = ((BoxCollider)transform.GetComponent(typeof(BoxCollider)))
        .size;
-   posGS2.z = poszGS;
+   posGS2.z = 3.99f;
    ((BoxCollider)transform.GetComponent(typeof(BoxCollider))).size = posGS2;
   }
 
